@@ -31,6 +31,8 @@ namespace eSConv
                 m_errLogging.fnErrorLog("Box Library conversion API call");
 				dwRet = NativeMethods.ebBoxConvert(m_strInFilePath, m_strOutFilePath, m_strHashDllPath, AbortHandle, StatusHandle, ref pdwPercentComplete, ref pdwNumDocs, ref pdwTotalDocs, m_strEncDllPath, m_szComboBoxSelection);
                 m_errLogging.fnErrorLog("Box Library conversion API returned");
+				// Wakes the progress loop, which then sees this thread end.
+				NativeMethods.SetEvent(StatusHandle);
 				Directory.SetCurrentDirectory(directoryName);
 
 				if (dwRet == 0)
@@ -66,7 +68,7 @@ namespace eSConv
                     m_errLogging.fnErrorLog("XML FORMAT FILETransform start");
 					form_xml.Convert();
                     m_errLogging.fnErrorLog("Transform complete");
-					m_enumConvStatus = enConvStatus.SUCCESS;
+					m_enumConvStatus = form_xml.get_enumConvStatus();
 				}
 				catch (System.IO.PathTooLongException)
 				{
@@ -288,7 +290,7 @@ namespace eSConv
 		{
 			StringBuilder strExt = new StringBuilder();
 			strExt.Capacity = 255;
-			strExt.Append(GetIniValue(m_strLangIniHeader, "IDS_MAINDLG_LABEL_TARGET", szLangIniFilePath));
+			strExt.Append(GetIniValue(m_strLangIniHeader, "IDS_BOX_OUTPUT_FILENAME", szLangIniFilePath));
 			fnFileSaveSelection(MAIN_DLG_EFILING_OUT_FILE_EDITBOX, true, strExt.ToString(), true, false);
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Text;
 using System.IO.Ports;
+using static eSConv.NativeMethods;
 
 namespace eSConv
 {

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using SOLVIMEX.eSERVER5.ComCtrl;
-using SOLVIMEX.eSERVER5.GENERAL;
-using SOLVIMEX.eSERVER5.UTIL;
-using SOLVIMEX.eSERVER5.DLGCTRL;
-
 namespace eSConv
 {
 	/// <summary>
@@ -816,6 +811,64 @@ namespace eSConv
       this.ResumeLayout(false);
       this.PerformLayout();
     }
+
+    private System.ComponentModel.IContainer components = null;
+    private System.Windows.Forms.Button MAIN_DLG_EXIT_BTN;
+    private System.Windows.Forms.Button MAIN_DLG_OK_BTN;
+    private System.Windows.Forms.Button MAIN_DLG_TEMPL_OUT_FILE_BROWSE_BTN;
+    private System.Windows.Forms.Button MAIN_DLG_TEMPL_IN_FILE_BROWSE_BTN;
+    private System.Windows.Forms.Button MAIN_DLG_AB_OUT_FILE_BROWSE_BTN;
+    private System.Windows.Forms.Button MAIN_DLG_AB_IN_FILE_BROWSE_BTN;
+    private System.Windows.Forms.TextBox MAIN_DLG_TEMPL_OUT_FILE_EDITBOX;
+    private System.Windows.Forms.Label MAIN_DLG_TEMPL_OUT_FILE_STAT_TEXT;
+    private System.Windows.Forms.TextBox MAIN_DLG_TEMPL_IN_FILE_EDITBOX;
+    private System.Windows.Forms.Label MAIN_DLG_TEMPL_IN_FILE_STAT_TEXT;
+    private System.Windows.Forms.RadioButton MAIN_DLG_TEMPLATE_RADIO_BTN;
+    private System.Windows.Forms.Label MAIN_DLG_AB_OUT_FILE_STAT_TEXT;
+    private System.Windows.Forms.TextBox MAIN_DLG_AB_OUT_FILE_EDITBOX;
+    private System.Windows.Forms.Label MAIN_DLG_AB_IN_FILE_STAT_TEXT;
+    private System.Windows.Forms.TextBox MAIN_DLG_AB_IN_FILE_EDITBOX;
+    private System.Windows.Forms.RadioButton MAIN_DLG_AB_RADIO_BTN;
+    private System.Windows.Forms.ToolStripMenuItem MAIN_DLG_FILE_MENU;
+    private System.Windows.Forms.ToolStripMenuItem MAIN_DLG_MENU_EXIT;
+    private System.Windows.Forms.MenuStrip MAIN_DLG_MENU;
+    private System.Windows.Forms.RadioButton MAIN_DLG_METASCAN_RADIO_BTN;
+    private System.Windows.Forms.Label MAIN_DLG_BOX_IN_FILE_STAT_TEXT;
+    private System.Windows.Forms.Label MAIN_DLG_BOX_OUT_FILE_STAT_TEXT;
+    private System.Windows.Forms.TextBox MAIN_DLG_EFILING_IN_FILE_EDITBOX;
+    private System.Windows.Forms.TextBox MAIN_DLG_EFILING_OUT_FILE_EDITBOX;
+    private System.Windows.Forms.Button MAIN_DLG_EFILING_IN_FILE_BROWSE_BTN;
+    private System.Windows.Forms.Button MAIN_DLG_EFILING_OUT_FILE_BROWSE_BTN;
+    private System.Windows.Forms.RadioButton MAIN_DLG_EFILING_RADIO_BTN;
+    private System.Windows.Forms.TextBox METASCAN_TEMP_IN_FILE_EDITBOX;
+    private System.Windows.Forms.TextBox METASCAN_XML_IN_FOLDER_EDITBOX;
+    private System.Windows.Forms.Button METASCAN_TEMP_IN_FILE_BROWSE_BTN;
+    private System.Windows.Forms.Button METASCAN_XML_IN_FOLDER_BROWSE_BTN;
+    private System.Windows.Forms.Label METASCAN_XML_OUT_FOLDER_STAT_TEXT;
+    private System.Windows.Forms.TextBox METASCAN_XML_OUT_FOLDER_EDITBOX;
+    private System.Windows.Forms.Button METASCAN_XML_OUT_FOLDER_BROWSE_BTN;
+    private System.Windows.Forms.RadioButton METASCAN_XML_RADIO;
+    private System.Windows.Forms.Label METASCAN_XML_IN_FOLDER_STAT_TEXT;
+    private System.Windows.Forms.RadioButton METASCAN_TEMP_RADIO;
+    private System.Windows.Forms.Label METASCAN_TEMP_IN_FILE_STAT_TEXT;
+    private System.Windows.Forms.Label METASCAN_TEMP_OUT_FILE_STAT_TEXT;
+    private System.Windows.Forms.TextBox METASCAN_TEMP_OUT_FILE_EDITBOX;
+    private System.Windows.Forms.Button METASCAN_TEMP_OUT_FILE_BROWSE_BTN;
+    private System.Windows.Forms.Panel METASCAN_TEMP_PANEL;
+    private System.Windows.Forms.ComboBox METASCAN_TEMP_PANEL_LIMIT2_COMBO;
+    private System.Windows.Forms.ComboBox METASCAN_TEMP_PANEL_LIMIT1_COMBO;
+    private System.Windows.Forms.Label METASCA_TEMP_PANEL_LIMIT2_PRIORITY;
+    private System.Windows.Forms.Label METASCA_TEMP_PANEL_LIMIT2_STAT_TEXT;
+    private System.Windows.Forms.Label METASCA_TEMP_PANEL_LIMIT1_AGENT;
+    private System.Windows.Forms.Label METASCA_TEMP_PANEL_LIMIT1_STAT_TEXT;
+    private System.Windows.Forms.Label METASCA_TEMP_LIMIT__STAT_TEXT;
+    private System.Windows.Forms.Panel METASCAN_PANEL;
+    private System.Windows.Forms.ComboBox TARGETCONTROLLER_COMBO;
+    private System.Windows.Forms.Label TARGETCONTROLLER_LABLE;
+    private System.Windows.Forms.GroupBox TARGETCONTROLLER_GROUPBOX;
+    private System.Windows.Forms.GroupBox groupBox1;
+    private System.Windows.Forms.Label label1;
+    private System.Windows.Forms.ComboBox FROMCONTROLLER_COMBO;
 
   }
 }

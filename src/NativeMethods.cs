@@ -39,6 +39,10 @@ namespace eSConv
         [return: MarshalAs(UnmanagedType.I4)]
         internal static extern int GetPrivateProfileString(string strSection, string strKey, string strDef, StringBuilder retVal, int size, string filePath);
 
+        /// <returns>The integer value of the key, or nDefault when the key is missing</returns>
+        [DllImport(m_ksKernel, CharSet = CharSet.Unicode, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
+        internal static extern int GetPrivateProfileInt(string strSection, string strKey, int nDefault, string filePath);
+
         /// <summary>
         /// SetLastError lets Marshal.GetLastWin32Error report why a DLL failed to load when this
         /// returns IntPtr.Zero.
@@ -121,6 +125,9 @@ namespace eSConv
         /// </summary>
         [DllImport(m_ksKernel)]
         public static extern bool ResetEvent(IntPtr inpHandle);
+
+        [DllImport(m_ksKernel)]
+        public static extern bool SetEvent(IntPtr inpHandle);
         // End BRD
 
         [DllImport(m_ksHashLib, ExactSpelling = true, CallingConvention = CallingConvention.Cdecl)]

@@ -35,6 +35,12 @@ namespace eSConv
             return p_xmlfile;
         }
 
+        //get the conversion status of all files
+        public enConvStatus get_enumConvStatus()
+        {
+            return m_enumConvStatus;
+        }
+
         /// <summary>
         /// Take care of queues
         /// </summary>
@@ -117,6 +123,7 @@ namespace eSConv
         public void Convert()
         {
             GetFilesFromDirectories(sourceDirectory, "*.xml");
+            m_enumConvStatus = enConvStatus.SUCCESS;
             try
             {
                 if (0 == queues.Count)
@@ -131,8 +138,8 @@ namespace eSConv
 
                     StreamReader inputReader = new StreamReader(filename);
                     String readText = inputReader.ReadToEnd();
-                    // The placeholder-rewritten text is computed here, but the transform below
-                    // reads the original file from disk.
+                    inputReader.Close();
+                    // The placeholder-rewritten text is what the transform below reads.
                     String modifiedText = Regex.Replace(readText, HOLDER_SYNTAX_OLD, HOLDER_SYNTAX_NEW);
                     foreach (String[] array in KEYWORDS)
                     {
@@ -168,7 +175,7 @@ namespace eSConv
 
                     // Failures inside the transform are recorded in the status field and do not
                     // throw, so the loop continues with the next file.
-                    fnXslTransform_folder(filename, path);
+                    fnXslTransform_folder(modifiedText, path);
                 }
             }
             catch (Exception ex)
@@ -214,7 +221,7 @@ namespace eSConv
         /// <summary>
         /// This method takes care of the folders that needs to be transformed
         /// </summary>
-        /// <param name="src"></param>
+        /// <param name="src">the XML text to transform</param>
         /// <param name="dest"></param>
         public void fnXslTransform_folder(String src, String dest)
         {
@@ -242,7 +249,7 @@ namespace eSConv
                 // Adding try catch for Coverity STATIC Fix (Bug 51807)
                 try
                 {
-                    xslt.Transform(src, xmlWtr);
+                    xslt.Transform(XmlReader.Create(new StringReader(src)), xmlWtr);
                 }
                 catch (InvalidOperationException)
                 {
