@@ -721,18 +721,23 @@ namespace eSConv
         /// </summary>
         private bool fnValidateFileExt(TextBox inTextBox, TextBox outTextBox, bool bBox)
         {
-            string szInExt;
-            string szOutExt;
             try
             {
-                szInExt = Path.GetExtension(inTextBox.Text);
-                szOutExt = Path.GetExtension(outTextBox.Text);
+                foreach (TextBox textBox in new TextBox[] { inTextBox, outTextBox })
+                {
+                    if (0 != textBox.Text.Length)
+                    {
+                        Path.GetFullPath(textBox.Text);
+                    }
+                }
             }
             catch (ArgumentException)
             {
                 MAIN_DLG_OK_BTN.Enabled = false;
                 return false;
             }
+            string szInExt = Path.GetExtension(inTextBox.Text);
+            string szOutExt = Path.GetExtension(outTextBox.Text);
 
             bool bNamesFit;
             if (bBox)
@@ -823,6 +828,7 @@ namespace eSConv
 
         private void fnDisplayMessageBox(string szMessage)
         {
+            m_errLogging.fnErrorLog(szMessage);
             MessageBox.Show(this, szMessage, GetIniValue(m_strLangIniHeader, "IDS_TITLE", szLangIniFilePath));
         }
 
