@@ -863,13 +863,8 @@ namespace eSConv
             TextBox inTextBox;
             TextBox outTextBox;
 
-            if (MAIN_DLG_AB_RADIO_BTN.Checked)
-            {
-                m_eConvSel = eConvType.TDC_ADRBOOK_CONV;
-                inTextBox = MAIN_DLG_AB_IN_FILE_EDITBOX;
-                outTextBox = MAIN_DLG_AB_OUT_FILE_EDITBOX;
-            }
-            else if (MAIN_DLG_TEMPLATE_RADIO_BTN.Checked)
+            // The address book boxes are the ones enabled when no kind is chosen yet.
+            if (MAIN_DLG_TEMPLATE_RADIO_BTN.Checked)
             {
                 m_eConvSel = eConvType.TDC_TEMPL_CONV;
                 inTextBox = MAIN_DLG_TEMPL_IN_FILE_EDITBOX;
@@ -881,17 +876,23 @@ namespace eSConv
                 inTextBox = MAIN_DLG_EFILING_IN_FILE_EDITBOX;
                 outTextBox = MAIN_DLG_EFILING_OUT_FILE_EDITBOX;
             }
-            else if (METASCAN_TEMP_RADIO.Checked)
+            else if (MAIN_DLG_METASCAN_RADIO_BTN.Checked && METASCAN_TEMP_RADIO.Checked)
             {
                 m_eConvSel = eConvType.TDC_MEATSCANTEMP_CONV;
                 inTextBox = METASCAN_TEMP_IN_FILE_EDITBOX;
                 outTextBox = METASCAN_TEMP_OUT_FILE_EDITBOX;
             }
-            else
+            else if (MAIN_DLG_METASCAN_RADIO_BTN.Checked)
             {
                 m_eConvSel = eConvType.TDC_XMLFORMATFILE_CONV;
                 inTextBox = METASCAN_XML_IN_FOLDER_EDITBOX;
                 outTextBox = METASCAN_XML_OUT_FOLDER_EDITBOX;
+            }
+            else
+            {
+                m_eConvSel = eConvType.TDC_ADRBOOK_CONV;
+                inTextBox = MAIN_DLG_AB_IN_FILE_EDITBOX;
+                outTextBox = MAIN_DLG_AB_OUT_FILE_EDITBOX;
             }
             m_strInFilePath = inTextBox.Text;
             m_strOutFilePath = outTextBox.Text;
