@@ -698,7 +698,8 @@ namespace eSConv
 		{
 			if (m_fmProgress != null)
 			{
-				m_fmProgress.Hide();
+				// Close, not Hide: under Mono a hidden modal dialog leaves its owner disabled.
+				m_fmProgress.Close();
 				m_fmProgress = null;
 			}
 		}

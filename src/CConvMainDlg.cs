@@ -942,6 +942,13 @@ namespace eSConv
                 AbortHandle = CreateEvent(IntPtr.Zero, true, false, null);
                 StatusHandle = CreateEvent(IntPtr.Zero, true, false, null);
                 fnBackGroundThreadConvertBox();
+                // The progress dialog closes at 100 %, which the library may report before it
+                // returns: the result is read once the worker has seen the thread end.
+                while (bw.IsBusy)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
             }
             else
             {

@@ -168,4 +168,112 @@ public class ConversionTests
             File.WriteAllText(Path.Combine(ExeFolder, xsl), shipped);
         }
     }
+
+    [Theory]
+    [InlineData("PHD", "Name,Email,Fax", "\"Ann\",\"ann@example.org\",\"0123\"")]
+    [InlineData("PHD1", "Name,Email", "\"Bob, Jr.\",\"bob@example.org\"")]
+    public void PhoenixDragonAddressBookBecomesCsv(string target, string header, string row)
+    {
+        string folder = NewFolder();
+        string output = Path.Combine(folder, "out.csv");
+        using (CConvMainDlg dlg = Open(target))
+        {
+            var messages = Convert(dlg, "MAIN_DLG_AB_RADIO_BTN", "MAIN_DLG_AB_IN_FILE_EDITBOX", Write(folder, "ab.tbf", AddressBook),
+                "MAIN_DLG_AB_OUT_FILE_EDITBOX", output);
+            Assert.Equal(new[] { Message("IDS_CONVERSION_ADBOOK") }, messages);
+        }
+        string[] lines = File.ReadAllLines(output);
+        Assert.Equal(3, lines.Length);
+        Assert.Equal(header, lines[0]);
+        Assert.Contains(row, lines);
+    }
+
+    [Fact]
+    public void CsvLeavesOutEntriesPastTheLimitAndRefusesWhatIsNoAddressBook()
+    {
+        string folder = NewFolder();
+        string output = Path.Combine(folder, "out.csv");
+        string entries = string.Concat(Enumerable.Range(1, CJ_xmltocsv.m_knMaxAddressBookEntries + 3)
+            .Select(n => "<Entry><Name>N" + n + "</Name><Email>n" + n + "@example.org</Email></Entry>"));
+        using (CConvMainDlg dlg = Open("PHD2"))
+        {
+            var messages = Convert(dlg, "MAIN_DLG_AB_RADIO_BTN", "MAIN_DLG_AB_IN_FILE_EDITBOX", Write(folder, "big.xml", "<AddressBook>" + entries + "</AddressBook>"),
+                "MAIN_DLG_AB_OUT_FILE_EDITBOX", output);
+            Assert.Equal(new[] { Message("IDS_CONVERSION_ADBOOK"), Message("IDS_PH_MAX_LIMIT_ADRBOOK") }, messages);
+            Assert.Equal(CJ_xmltocsv.m_knMaxAddressBookEntries + 1, File.ReadAllLines(output).Length);
+
+            messages = Convert(dlg, "MAIN_DLG_AB_RADIO_BTN", "MAIN_DLG_AB_IN_FILE_EDITBOX", Write(folder, "t.xml", Template),
+                "MAIN_DLG_AB_OUT_FILE_EDITBOX", output);
+            Assert.Equal(new[] { Message("IDS_INPUT_FILE_ERROR") }, messages);
+        }
+    }
+
+    /// <summary>The template with every byte after its header XOR-ed with the MD5 of the password.</summary>
+    static string Encrypt(string folder, string password)
+    {
+        byte[] key = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(password));
+        byte[] plain = System.Text.Encoding.UTF8.GetBytes(Template);
+        int start = Template.IndexOf("</Header>") + "</Header>".Length;
+        for (int i = start; i < plain.Length; i++)
+        {
+            plain[i] ^= key[(i - start) % 16];
+        }
+        string path = Path.Combine(folder, "enc.tbf");
+        File.WriteAllBytes(path, plain);
+        return path;
+    }
+
+    [Fact]
+    public void EncryptedTemplateConvertsWithItsPasswordOnly()
+    {
+        string folder = NewFolder();
+        string plainOutput = Path.Combine(folder, "plain.xml");
+        string output = Path.Combine(folder, "out.xml");
+        string input = Encrypt(folder, "secret");
+        using (CConvMainDlg dlg = Open("eB230"))
+        {
+            Convert(dlg, "MAIN_DLG_TEMPLATE_RADIO_BTN", "MAIN_DLG_TEMPL_IN_FILE_EDITBOX", Write(folder, "t.xml", Template),
+                "MAIN_DLG_TEMPL_OUT_FILE_EDITBOX", plainOutput);
+            Assert.Empty(Convert(dlg, "MAIN_DLG_TEMPLATE_RADIO_BTN", "MAIN_DLG_TEMPL_IN_FILE_EDITBOX", input,
+                "MAIN_DLG_TEMPL_OUT_FILE_EDITBOX", output, null));
+            Assert.False(File.Exists(output));
+            Assert.Equal(new[] { Message("IDS_OUTPUT_PWD_INCORRECT") }, Convert(dlg, "MAIN_DLG_TEMPLATE_RADIO_BTN", "MAIN_DLG_TEMPL_IN_FILE_EDITBOX", input,
+                "MAIN_DLG_TEMPL_OUT_FILE_EDITBOX", output, "wrong"));
+            Assert.False(File.Exists(output));
+            Assert.Equal(new[] { Message("IDS_CONVERSION_TEMPL") }, Convert(dlg, "MAIN_DLG_TEMPLATE_RADIO_BTN", "MAIN_DLG_TEMPL_IN_FILE_EDITBOX", input,
+                "MAIN_DLG_TEMPL_OUT_FILE_EDITBOX", output, "secret"));
+        }
+        Assert.Equal(File.ReadAllText(plainOutput), File.ReadAllText(output));
+        Assert.False(File.Exists(Path.Combine(System.Environment.GetEnvironmentVariable("TEMP"), "temp.tbf")));
+    }
+
+    [Fact]
+    public void BoxConvertsAZipAndRefusesWhatIsNoZip()
+    {
+        string folder = NewFolder();
+        string zip = Path.Combine(folder, "box.zip");
+        string output = Path.Combine(folder, "out.zip");
+        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+        {
+            foreach (string name in new[] { "doc1.pdf", "doc2.pdf", "doc3.pdf" })
+            {
+                using (var writer = new StreamWriter(archive.CreateEntry(name).Open()))
+                {
+                    writer.Write(name);
+                }
+            }
+        }
+        using (CConvMainDlg dlg = Open())
+        {
+            var messages = Convert(dlg, "MAIN_DLG_EFILING_RADIO_BTN", "MAIN_DLG_EFILING_IN_FILE_EDITBOX", zip, "MAIN_DLG_EFILING_OUT_FILE_EDITBOX", output);
+            Assert.Equal(new[] { Message("IDS_CONVERSION_EFILING") }, messages);
+            Assert.Equal(3u, Get<uint>(dlg, "pdwNumDocs"));
+            Assert.Equal(3u, Get<uint>(dlg, "pdwTotalDocs"));
+            Assert.Equal(File.ReadAllBytes(zip), File.ReadAllBytes(output));
+
+            messages = Convert(dlg, "MAIN_DLG_EFILING_RADIO_BTN", "MAIN_DLG_EFILING_IN_FILE_EDITBOX", Write(folder, "no.zip", "no zip"),
+                "MAIN_DLG_EFILING_OUT_FILE_EDITBOX", Path.Combine(folder, "out2.zip"));
+            Assert.Equal(new[] { Message("IDS_INPUT_FILE_ERROR") }, messages);
+        }
+    }
 }
