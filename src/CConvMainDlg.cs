@@ -829,7 +829,7 @@ namespace eSConv
         private void fnDisplayMessageBox(string szMessage)
         {
             m_errLogging.fnErrorLog(szMessage);
-            MessageBox.Show(this, szMessage, GetIniValue(m_strLangIniHeader, "IDS_TITLE", szLangIniFilePath));
+            MessageBox.Show(szMessage, GetIniValue(m_strLangIniHeader, "IDS_TITLE", szLangIniFilePath));
         }
 
         private void fnMainExitClick(object sender, EventArgs e)
