@@ -138,7 +138,6 @@ namespace eSConv
 
                     StreamReader inputReader = new StreamReader(filename);
                     String readText = inputReader.ReadToEnd();
-                    inputReader.Close();
                     // The placeholder-rewritten text is what the transform below reads.
                     String modifiedText = Regex.Replace(readText, HOLDER_SYNTAX_OLD, HOLDER_SYNTAX_NEW);
                     foreach (String[] array in KEYWORDS)
