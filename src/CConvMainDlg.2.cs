@@ -73,21 +73,21 @@ namespace eSConv
 				catch (System.IO.PathTooLongException)
 				{
 					process_xmlfile = form_xml.get_p_xmlfie();
-					Directory.Delete(m_strOutFilePath, true);
+					form_xml.fnDeleteOutput();
 					m_enumConvStatus = enConvStatus.ERROR_OUTPUT;
 					return;
 				}
 				catch (System.UnauthorizedAccessException)
 				{
 					process_xmlfile = form_xml.get_p_xmlfie();
-					Directory.Delete(m_strOutFilePath, true);
+					form_xml.fnDeleteOutput();
 					m_enumConvStatus = enConvStatus.ERROR_OUTPUT;
 					return;
 				}
 				catch (Exception)
 				{
 					process_xmlfile = form_xml.get_p_xmlfie();
-					Directory.Delete(m_strOutFilePath, true);
+					form_xml.fnDeleteOutput();
 					m_enumConvStatus = enConvStatus.ERROR_CONV;
 					return;
 				}
@@ -217,8 +217,11 @@ namespace eSConv
                         m_enumConvStatus = enConvStatus.ERROR_METAXSL;
                         return;
                     }
+                    finally
+                    {
+                        writer.Close();
+                    }
                     m_errLogging.fnErrorLog("Transform complete");
-                    writer.Close();
                     //create Log file
                     try
                     {
@@ -229,10 +232,11 @@ namespace eSConv
                         xslts.EnableScript = true;
                         t.Load(m_strXSLFile2, xslts, new XmlUrlResolver());
                         String filePath = m_strOutFilePath + ".log";
-                        StreamWriter w = new StreamWriter(filePath);
-                        t.Transform(m_strInFilePath, xslarg, w);
+                        using (StreamWriter w = new StreamWriter(filePath))
+                        {
+                            t.Transform(m_strInFilePath, xslarg, w);
+                        }
                         m_errLogging.fnErrorLog("Output log complete");
-                        w.Close();
                         m_enumConvStatus = enConvStatus.SUCCESS;
                     }
                     catch (XsltException)
@@ -671,7 +675,7 @@ namespace eSConv
 				IntPtr[] hHandles = new IntPtr[2];
 				hHandles[0] = StatusHandle;
 				hHandles[1] = AbortHandle;
-				NativeMethods.WaitForMultipleObjects(2, ref hHandles, false, 0xFFFFFFFF);
+				NativeMethods.WaitForMultipleObjects(2, hHandles, false, 0xFFFFFFFF);
 				if (oThread.IsAlive == false)
 				{
 					break;

@@ -22,6 +22,7 @@ namespace eSConv
         private const string m_ksExtTBF = ".tbf";
         private const string m_ksTimeFormat = "F3";
         private const string m_ksTimeTaken = "Time taken for conversion (s): ";
+        private const string m_ksInvalidString = "Invalid String!!!";
         public const string OFF = "OFF";
         public const string off = "off";
         // Windows error codes returned by the Box library
@@ -239,14 +240,13 @@ namespace eSConv
                           {
 
                               szSeriesValue = nResult.ToString();
-                              // GetIniValue never returns an empty string, so this length check
-                              // does not catch a missing language key; a missing key adds "Invalid
-                              // String!!!" to the list.
+                              // GetIniValue never returns an empty string: a missing language key
+                              // reads as its placeholder text, which is checked for too.
                               szBuffTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, szSeriesValue, szLangIniFilePath));
 
                               int nBuffTempLength = szBuffTemp.Length;
 
-                              if (nBuffTempLength != 0)
+                              if ((nBuffTempLength != 0) && (szBuffTemp.ToString() != m_ksInvalidString))
                               {
                                   TARGETCONTROLLER_COMBO.Items.Add(szBuffTemp);
                               }
@@ -298,7 +298,7 @@ namespace eSConv
 
                   int nReturnTempLength = szReturnTemp.Length;
 
-                  if (nReturnTempLength != 0)
+                  if ((nReturnTempLength != 0) && (szReturnTemp.ToString() != m_ksInvalidString))
                   {
                       // Text is set before DropDownStyle becomes DropDownList; with that style the
                       // shown text has to match a list item, so the default name has to be one of
@@ -376,7 +376,7 @@ namespace eSConv
             }
             else
             {
-                return ("Invalid String!!!");
+                return (m_ksInvalidString);
             }
         }
 

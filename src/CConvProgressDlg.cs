@@ -117,7 +117,9 @@ namespace eSConv
             s = s + "%";
             // Offsets of -10 and -7 roughly centre the text. On the 327x16 bar it is drawn at
             // (153.5, 1).
-            this.PROG_DLG_PROGRESS_BAR.CreateGraphics().DrawString(s, new System.Drawing.Font("Arial", 8.25f, FontStyle.Regular), Brushes.Black,
+            using (Graphics g = this.PROG_DLG_PROGRESS_BAR.CreateGraphics())
+            using (Font f = new System.Drawing.Font("Arial", 8.25f, FontStyle.Regular))
+            g.DrawString(s, f, Brushes.Black,
             new PointF(this.PROG_DLG_PROGRESS_BAR.Width / 2 - 10, this.PROG_DLG_PROGRESS_BAR.Height / 2 - 7));
         }
         /// <summary>
@@ -129,7 +131,9 @@ namespace eSConv
             String s;
             this.PROG_DLG_PROGRESS_BAR.Refresh();
             s = nNumDocs.ToString() + "/" + nTotalDocs.ToString();
-            this.PROG_DLG_PROGRESS_BAR.CreateGraphics().DrawString(s, new System.Drawing.Font("Arial", 8.25f, FontStyle.Regular), Brushes.Black, 
+            using (Graphics g = this.PROG_DLG_PROGRESS_BAR.CreateGraphics())
+            using (Font f = new System.Drawing.Font("Arial", 8.25f, FontStyle.Regular))
+            g.DrawString(s, f, Brushes.Black, 
             new PointF(this.PROG_DLG_PROGRESS_BAR.Width / 2 - 10, this.PROG_DLG_PROGRESS_BAR.Height / 2 - 7));
         }
 

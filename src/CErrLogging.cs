@@ -56,19 +56,21 @@ namespace eSConv
                 // opens and closes the file.
                 if (!File.Exists(m_ksLogFile))
                 {
-                    StreamWriter strmwrFile = File.CreateText(m_ksLogFile);
-                    strmwrFile.WriteLine(m_strLogFormat + strErrMsg);
-                    strmwrFile.Flush();
-                    strmwrFile.Close();
-                    strmwrFile.Dispose();
+                    using (StreamWriter strmwrFile = File.CreateText(m_ksLogFile))
+                    {
+                        strmwrFile.WriteLine(m_strLogFormat + strErrMsg);
+                        strmwrFile.Flush();
+                        strmwrFile.Close();
+                    }
                 }
                 else
                 {
-                    StreamWriter strmwrFile = File.AppendText(m_ksLogFile);
-                    strmwrFile.WriteLine(m_strLogFormat + strErrMsg);
-                    strmwrFile.Flush();
-                    strmwrFile.Close();
-                    strmwrFile.Dispose();
+                    using (StreamWriter strmwrFile = File.AppendText(m_ksLogFile))
+                    {
+                        strmwrFile.WriteLine(m_strLogFormat + strErrMsg);
+                        strmwrFile.Flush();
+                        strmwrFile.Close();
+                    }
                 }
             }
             catch (IOException ex)

@@ -78,10 +78,12 @@ namespace eSConv
                         return -120;
                     }
                     
-                    // The result of LoadStringsFromLangDll is ignored, so a missing ini file or
-                    // missing tag strings still leaves this method returning 0 with the tag-name
-                    // fields unset.
-                    LoadStringsFromLangDll();
+                    // Without the ini file the tag names stay unset, and the template conversion
+                    // is reported as failed.
+                    if (!LoadStringsFromLangDll())
+                    {
+                        return -121;
+                    }
                 }
             }
 
@@ -330,8 +332,13 @@ namespace eSConv
                         // Conditions are satisfied.
                         iRetValueFromProcessingMethod = 0;
 
-                        // Process the output Xml based on template specified.
-                        ReadOutXml(selectedControllerInPostProcessingXmlNode[iSelectedControllerCounter].ChildNodes[iTargetContentsCounter]);
+                        // Process the output Xml based on template specified; an output file that
+                        // cannot be loaded stops here with its code.
+                        iRetValueFromProcessingMethod = ReadOutXml(selectedControllerInPostProcessingXmlNode[iSelectedControllerCounter].ChildNodes[iTargetContentsCounter]);
+                        if (0 != iRetValueFromProcessingMethod)
+                        {
+                            return iRetValueFromProcessingMethod;
+                        }
                     }
                 }
             }

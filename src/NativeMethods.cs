@@ -118,7 +118,7 @@ namespace eSConv
         /// <param name="bWaitAll">wait for all indicator</param>
         /// <param name="dwMilliseconds">time period</param>
         [DllImport(m_ksKernel)]
-        public static extern uint WaitForMultipleObjects(uint uINoOfEvents, ref IntPtr[] inpHandles, bool bWaitAll, uint dwMilliseconds);
+        public static extern uint WaitForMultipleObjects(uint uINoOfEvents, IntPtr[] inpHandles, bool bWaitAll, uint dwMilliseconds);
         /// <summary>
         /// Needed for manual-reset events, which stay signalled until reset. Without it the next
         /// wait returns at once.

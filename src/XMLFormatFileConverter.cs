@@ -47,6 +47,23 @@ namespace eSConv
         private Queue queues = new Queue();
 
         /// <summary>
+        /// The destination files this conversion has written
+        /// </summary>
+        private List<String> outputs = new List<String>();
+
+        /// <summary>
+        /// After a failed conversion, deletes the files it has written; the rest of the
+        /// destination folder stays as it was.
+        /// </summary>
+        public void fnDeleteOutput()
+        {
+            foreach (String path in outputs)
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
         /// Matches old placeholders written as comments, for example &lt;!--$NAME1$--&gt;. The
         /// group keeps the upper-case name and any trailing digits.
         /// </summary>
@@ -138,6 +155,7 @@ namespace eSConv
 
                     StreamReader inputReader = new StreamReader(filename);
                     String readText = inputReader.ReadToEnd();
+                    inputReader.Close();
                     // The placeholder-rewritten text is what the transform below reads.
                     String modifiedText = Regex.Replace(readText, HOLDER_SYNTAX_OLD, HOLDER_SYNTAX_NEW);
                     foreach (String[] array in KEYWORDS)
@@ -148,10 +166,10 @@ namespace eSConv
 
                     FileInfo readFile = new FileInfo(filename);
                     //remove base directory
-                    int index = sourceDirectory.Length;
+                    int index = sourceDirectory.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length;
                     // Strips the source root so the same relative path is rebuilt under the
-                    // destination. For example, with source C:\in, the file C:\in\a\b.xml becomes
-                    // destination + \a\b.xml. This requires every queued file to start with
+                    // destination. For example, with source C:\in or C:\in\, the file C:\in\a\b.xml
+                    // becomes destination + \a\b.xml. This requires every queued file to start with
                     // sourceDirectory.
                     string substring = filename.Remove(0, index);
                     String path = destinationDirectory + substring;
@@ -174,6 +192,7 @@ namespace eSConv
 
                     // Failures inside the transform are recorded in the status field and do not
                     // throw, so the loop continues with the next file.
+                    outputs.Add(path);
                     fnXslTransform_folder(modifiedText, path);
                 }
             }
@@ -242,8 +261,7 @@ namespace eSConv
             try
             {
                 m_errLogging.fnErrorLog("Transform start");
-                // The writer is closed only on success. On the return paths below it is left open,
-                // and the destination file may stay locked.
+                // The writer is closed on every path, so a failed transform leaves no file locked.
                 XmlWriter xmlWtr = XmlWriter.Create(dest);
                 // Adding try catch for Coverity STATIC Fix (Bug 51807)
                 try
@@ -258,8 +276,11 @@ namespace eSConv
                     // same as a load failure.
                     return;
                 }
+                finally
+                {
+                    xmlWtr.Close();
+                }
                 m_errLogging.fnErrorLog("Transform complete");
-                xmlWtr.Close();
             }
             catch (System.Xml.Xsl.XsltException e)
             {

@@ -30,8 +30,8 @@ namespace eSConv
             strPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             szLangIniFilePath = strPath + "\\DataConvt_Language.ini";
 
-            // Without the ini file this name stays null, and the Contains checks in XmlLoad and
-            // FileErrorHandling throw ArgumentNullException.
+            // Without the ini file this name stays null, and no path counts as the post-processing
+            // file in XmlLoad and FileErrorHandling.
             if (File.Exists(szLangIniFilePath))
             {
                 StringBuilder szTitle = new StringBuilder();
@@ -57,7 +57,7 @@ namespace eSConv
             {
                 // Whitespace is dropped only for the rules file; the output file keeps its
                 // formatting when it is saved back.
-                if (xmlFilePath.Contains(filenamePostProcessingXml))
+                if ((null != filenamePostProcessingXml) && xmlFilePath.Contains(filenamePostProcessingXml))
                 {
                     xmlDocumentObj.PreserveWhitespace = false;
                 }
@@ -92,7 +92,7 @@ namespace eSConv
                 {
                     // A failure for the post-processing file gives -114; a failure for any other
                     // file gives -113.
-                    if (xmlFilePath.Contains(filenamePostProcessingXml))
+                    if ((null != filenamePostProcessingXml) && xmlFilePath.Contains(filenamePostProcessingXml))
                     {
                         return -114;
                     }
@@ -169,7 +169,7 @@ namespace eSConv
             {
                 // The file kind is recognised by substring, so any path containing the configured
                 // post-processing name gets -215.
-                if (filePath.Contains(filenamePostProcessingXml))
+                if ((null != filenamePostProcessingXml) && filePath.Contains(filenamePostProcessingXml))
                 {
                    return  -215; //POST PROCESSING FILE NOT FOUND
                 }

@@ -19,7 +19,7 @@
 #define ERROR_FILE_CORRUPT 1392u
 
 extern int SetEvent(void *h);
-extern uint32_t WaitForMultipleObjects(uint32_t n, void ***ppHandles, int waitAll, uint32_t ms);
+extern uint32_t WaitForMultipleObjects(uint32_t n, void **pHandles, int waitAll, uint32_t ms);
 
 static char *fix_path(const char *s)
 {
@@ -63,8 +63,7 @@ static long zip_entries(FILE *f)
 
 static int aborted(void *hAbort)
 {
-    void **arr = &hAbort;
-    return hAbort && WaitForMultipleObjects(1, &arr, 0, 0) == 0;
+    return hAbort && WaitForMultipleObjects(1, &hAbort, 0, 0) == 0;
 }
 
 static uint32_t copy_file(FILE *in, const char *dst)

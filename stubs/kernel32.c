@@ -220,16 +220,15 @@ static int ev_check(event_t **ev, uint32_t n, int waitAll)
     return 0;
 }
 
-/* C# "ref IntPtr[]" arrives as a pointer to the pointer to the handle array. */
-uint32_t WaitForMultipleObjects(uint32_t n, void ***ppHandles, int waitAll, uint32_t ms)
+uint32_t WaitForMultipleObjects(uint32_t n, void **pHandles, int waitAll, uint32_t ms)
 {
     event_t **ev;
     struct timespec dl;
     uint32_t i;
     int idx, rc = 0;
 
-    if (n == 0 || n > 64 || !ppHandles || !*ppHandles) return WAIT_FAILED;
-    ev = (event_t **)*ppHandles;
+    if (n == 0 || n > 64 || !pHandles) return WAIT_FAILED;
+    ev = (event_t **)pHandles;
     for (i = 0; i < n; i++) if (!ev[i] || ev[i]->magic != EVENT_MAGIC) return WAIT_FAILED;
     clock_gettime(CLOCK_MONOTONIC, &dl);
     dl.tv_sec += ms / 1000;

@@ -118,11 +118,20 @@ public class ConversionTests
         string input = NewFolder();
         Write(input, "good.xml", "<XMLFormat><Field name=\"A\">a</Field></XMLFormat>");
         Write(input, Path.Combine("sub", "bad.xml"), "<XMLFormat><Field>");
+        string output = NewFolder();
+        string mine = Write(output, "mine.txt", "kept");
         using (CConvMainDlg dlg = Open())
         {
             Get<System.Windows.Forms.RadioButton>(dlg, "MAIN_DLG_METASCAN_RADIO_BTN").Checked = true;
-            var messages = Convert(dlg, "METASCAN_XML_RADIO", "METASCAN_XML_IN_FOLDER_EDITBOX", input, "METASCAN_XML_OUT_FOLDER_EDITBOX", NewFolder());
+            var messages = Convert(dlg, "METASCAN_XML_RADIO", "METASCAN_XML_IN_FOLDER_EDITBOX", input, "METASCAN_XML_OUT_FOLDER_EDITBOX", output);
             Assert.Equal(new[] { Message("IDS_INPUT_FILE_ERROR") }, messages);
+            // The output of the failed file is closed again.
+            File.Open(Path.Combine(output, "sub", "bad.xml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+
+            // A failure that ends the conversion (here: no XML file at all) leaves the rest of the output folder.
+            messages = Convert(dlg, "METASCAN_XML_RADIO", "METASCAN_XML_IN_FOLDER_EDITBOX", NewFolder(), "METASCAN_XML_OUT_FOLDER_EDITBOX", output);
+            Assert.Equal(new[] { Message("IDS_METASCAN_CONV_ERROR_XML") }, messages);
+            Assert.Equal("kept", File.ReadAllText(mine));
         }
     }
 
