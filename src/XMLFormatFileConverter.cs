@@ -190,9 +190,9 @@ namespace eSConv
                         throw e;
                     }
 
+                    outputs.Add(path);
                     // Failures inside the transform are recorded in the status field and do not
                     // throw, so the loop continues with the next file.
-                    outputs.Add(path);
                     fnXslTransform_folder(modifiedText, path);
                 }
             }
