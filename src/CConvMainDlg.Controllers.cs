@@ -11,7 +11,7 @@ namespace eSConv
         #region MAIN DIALOG Handlers
         /*************************************************************************\
                        *<Function Name>
-				Button5() [Button event handler]
+				fnEnableAddressBookOnly()
 				*<description>
 				Disables all controls in /eFiling/Template/METASCAN Panels
 				*<Parameters>
@@ -29,7 +29,7 @@ namespace eSConv
 			</Warnings and Notes>
       \***************************************************************************/
 
-        public void Button5()
+        public void fnEnableAddressBookOnly()
         {
             // Clearing Checked before setting it again makes the radio button raise CheckedChanged
             // even when it was already checked, so its handlers always run. It is enabled before
@@ -71,7 +71,7 @@ namespace eSConv
 
         /*************************************************************************\
                        *<Function Name>
-				Button4() [Button event handler]
+				fnEnableAddressBookAndTemplate()
 				*<description>
 				Enables the Template ReadioButton. And DisableAll controls in /eFiling/METASCAN Panels
 				*<Parameters>
@@ -88,10 +88,10 @@ namespace eSConv
 				*<Warnings and Notes>
 			</Warnings and Notes>
       \***************************************************************************/
-        public void Button4()
+        public void fnEnableAddressBookAndTemplate()
         {
-            // Same clear, enable, check sequence as Button5, so the AB option's CheckedChanged
-            // handlers run on every call.
+            // Same clear, enable, check sequence as fnEnableAddressBookOnly, so the AB option's
+            // CheckedChanged handlers run on every call.
             MAIN_DLG_AB_RADIO_BTN.Checked = false;
             MAIN_DLG_AB_RADIO_BTN.Enabled = true;
             MAIN_DLG_AB_RADIO_BTN.Checked = true;
@@ -102,9 +102,9 @@ namespace eSConv
             MAIN_DLG_EFILING_OUT_FILE_BROWSE_BTN.Enabled = false;
             MAIN_DLG_BOX_IN_FILE_STAT_TEXT.Enabled = false;
             MAIN_DLG_BOX_OUT_FILE_STAT_TEXT.Enabled = false;
-            // This differs from Button5: the Template radio button stays selectable. The Template
-            // edit boxes, browse buttons and labels are not touched here and keep whatever state
-            // they had.
+            // This differs from fnEnableAddressBookOnly: the Template radio button stays selectable.
+            // The Template edit boxes, browse buttons and labels are not touched here and keep
+            // whatever state they had.
             MAIN_DLG_TEMPLATE_RADIO_BTN.Enabled = true;
             MAIN_DLG_METASCAN_RADIO_BTN.Enabled = false;
             METASCAN_XML_RADIO.Enabled = false;
@@ -126,7 +126,7 @@ namespace eSConv
 
         /*************************************************************************\
                        *<Function Name>
-				Button1() [Button event handler]
+				fnEnableAllConversions()
 				*<description>
 				Enables all  controls in /eFiling/Template/METASCAN Panels
 				*<Parameters>
@@ -143,7 +143,7 @@ namespace eSConv
 				*<Warnings and Notes>
 			</Warnings and Notes>
       \***************************************************************************/
-        public void Button1()
+        public void fnEnableAllConversions()
         {
             // Same clear, enable, check sequence as the other handlers, so the AB option's
             // CheckedChanged handlers fire.

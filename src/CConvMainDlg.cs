@@ -606,15 +606,15 @@ namespace eSConv
             // every other target all conversions.
             if (isPhoenixDragon() > 0)
             {
-                Button5();
+                fnEnableAddressBookOnly();
             }
             else if (m_szComboBoxSelection == m_szModelNameCJ)
             {
-                Button4();
+                fnEnableAddressBookAndTemplate();
             }
             else
             {
-                Button1();
+                fnEnableAllConversions();
             }
             // A template switched off by temp.ini stays off.
             MAIN_DLG_TEMPLATE_RADIO_BTN.Enabled = MAIN_DLG_TEMPLATE_RADIO_BTN.Enabled && !IniReadValue();
