@@ -163,7 +163,7 @@ namespace eSConv
         #endregion MAIN DIALOG Handlers
         #region MAIN DIALOG Handlers
 
-        private void label1_Click(object sender, System.EventArgs e)
+        private void FROMCONTROLLER_LABEL_Click(object sender, System.EventArgs e)
         {
 
         }
@@ -254,7 +254,7 @@ namespace eSConv
 
         #region METASCAN Handlers
 
-        private void groupBox1_Enter(object sender, System.EventArgs e)
+        private void FROMCONTROLLER_GROUPBOX_Enter(object sender, System.EventArgs e)
         {
 
         }
@@ -275,7 +275,7 @@ namespace eSConv
 
         }
 
-        private void TARGETCONTROLLER_LABLE_Click(object sender, System.EventArgs e)
+        private void TARGETCONTROLLER_LABEL_Click(object sender, System.EventArgs e)
         {
 
         }

@@ -62,17 +62,17 @@ namespace eSConv
       METASCA_TEMP_LIMIT__STAT_TEXT = new System.Windows.Forms.Label();
       METASCAN_PANEL = new System.Windows.Forms.Panel();
 			this.TARGETCONTROLLER_COMBO = new System.Windows.Forms.ComboBox();
-			this.TARGETCONTROLLER_LABLE = new System.Windows.Forms.Label();
+			this.TARGETCONTROLLER_LABEL = new System.Windows.Forms.Label();
 			this.TARGETCONTROLLER_GROUPBOX = new System.Windows.Forms.GroupBox();
-      groupBox1 = new System.Windows.Forms.GroupBox();
-      label1 = new System.Windows.Forms.Label();
+      FROMCONTROLLER_GROUPBOX = new System.Windows.Forms.GroupBox();
+      FROMCONTROLLER_LABEL = new System.Windows.Forms.Label();
       FROMCONTROLLER_COMBO = new System.Windows.Forms.ComboBox();
 
       MAIN_DLG_MENU.SuspendLayout();
       METASCAN_TEMP_PANEL.SuspendLayout();
       METASCAN_PANEL.SuspendLayout();
       TARGETCONTROLLER_GROUPBOX.SuspendLayout();
-      groupBox1.SuspendLayout();
+      FROMCONTROLLER_GROUPBOX.SuspendLayout();
       this.SuspendLayout();
       // 
       // MAIN_DLG_EXIT_BTN
@@ -96,22 +96,22 @@ namespace eSConv
 	  TARGETCONTROLLER_COMBO.SelectedIndexChanged += new System.EventHandler(this.TARGETCONTROLLER_COMBO_SelectedIndexChanged);
 
 	  // 
-      // TARGETCONTROLLER_LABLE
+      // TARGETCONTROLLER_LABEL
       // 
-      TARGETCONTROLLER_LABLE.Location = new System.Drawing.Point(16, 14);
-      TARGETCONTROLLER_LABLE.Name = "TARGETCONTROLLER_LABLE";
-      TARGETCONTROLLER_LABLE.Size = new System.Drawing.Size(70, 13);
-      TARGETCONTROLLER_LABLE.TabIndex = 0;
-      TARGETCONTROLLER_LABLE.Text = "Target";
-      TARGETCONTROLLER_LABLE.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-	  TARGETCONTROLLER_LABLE.Click += new System.EventHandler(this.TARGETCONTROLLER_LABLE_Click);
+      TARGETCONTROLLER_LABEL.Location = new System.Drawing.Point(16, 14);
+      TARGETCONTROLLER_LABEL.Name = "TARGETCONTROLLER_LABEL";
+      TARGETCONTROLLER_LABEL.Size = new System.Drawing.Size(70, 13);
+      TARGETCONTROLLER_LABEL.TabIndex = 0;
+      TARGETCONTROLLER_LABEL.Text = "Target";
+      TARGETCONTROLLER_LABEL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+	  TARGETCONTROLLER_LABEL.Click += new System.EventHandler(this.TARGETCONTROLLER_LABEL_Click);
 
 	  // 
       // TARGETCONTROLLER_GROUPBOX
       // 
       TARGETCONTROLLER_GROUPBOX.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-	  TARGETCONTROLLER_GROUPBOX.Controls.Add(this.TARGETCONTROLLER_LABLE);
+	  TARGETCONTROLLER_GROUPBOX.Controls.Add(this.TARGETCONTROLLER_LABEL);
       TARGETCONTROLLER_GROUPBOX.Controls.Add(this.TARGETCONTROLLER_COMBO);
       TARGETCONTROLLER_GROUPBOX.Location = new System.Drawing.Point(12, 66);
       TARGETCONTROLLER_GROUPBOX.Margin = new System.Windows.Forms.Padding(0);
@@ -122,29 +122,29 @@ namespace eSConv
 	  TARGETCONTROLLER_GROUPBOX.Enter += new System.EventHandler(this.TARGETCONTROLLER_GROUPBOX_Enter);
 
       // 
-	  // groupBox1
+	  // FROMCONTROLLER_GROUPBOX
 	  // 
-	  groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+	  FROMCONTROLLER_GROUPBOX.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                   | System.Windows.Forms.AnchorStyles.Right)));
-      groupBox1.Controls.Add(this.label1);
-      groupBox1.Controls.Add(this.FROMCONTROLLER_COMBO);
-      groupBox1.Location = new System.Drawing.Point(12, 26);
-      groupBox1.Margin = new System.Windows.Forms.Padding(0);
-      groupBox1.Name = "groupBox1";
-      groupBox1.Size = new System.Drawing.Size(512, 39);
-      groupBox1.TabIndex = 51;
-      groupBox1.TabStop = false;
-      groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
+      FROMCONTROLLER_GROUPBOX.Controls.Add(this.FROMCONTROLLER_LABEL);
+      FROMCONTROLLER_GROUPBOX.Controls.Add(this.FROMCONTROLLER_COMBO);
+      FROMCONTROLLER_GROUPBOX.Location = new System.Drawing.Point(12, 26);
+      FROMCONTROLLER_GROUPBOX.Margin = new System.Windows.Forms.Padding(0);
+      FROMCONTROLLER_GROUPBOX.Name = "FROMCONTROLLER_GROUPBOX";
+      FROMCONTROLLER_GROUPBOX.Size = new System.Drawing.Size(512, 39);
+      FROMCONTROLLER_GROUPBOX.TabIndex = 51;
+      FROMCONTROLLER_GROUPBOX.TabStop = false;
+      FROMCONTROLLER_GROUPBOX.Enter += new System.EventHandler(this.FROMCONTROLLER_GROUPBOX_Enter);
       // 
-      // label1
+      // FROMCONTROLLER_LABEL
       // 
-      label1.Location = new System.Drawing.Point(16, 14);
-      label1.Name = "label1";
-      label1.Size = new System.Drawing.Size(70, 13);
-      label1.TabIndex = 0;
-      label1.Text = "From";
-      label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      label1.Click += new System.EventHandler(this.label1_Click);
+      FROMCONTROLLER_LABEL.Location = new System.Drawing.Point(16, 14);
+      FROMCONTROLLER_LABEL.Name = "FROMCONTROLLER_LABEL";
+      FROMCONTROLLER_LABEL.Size = new System.Drawing.Size(70, 13);
+      FROMCONTROLLER_LABEL.TabIndex = 0;
+      FROMCONTROLLER_LABEL.Text = "From";
+      FROMCONTROLLER_LABEL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+      FROMCONTROLLER_LABEL.Click += new System.EventHandler(this.FROMCONTROLLER_LABEL_Click);
       // 
       // FROMCONTROLLER_COMBO
       // 
@@ -766,7 +766,7 @@ namespace eSConv
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       AutoScroll = true;
       ClientSize = new System.Drawing.Size(562, 631);
-      Controls.Add(groupBox1);
+      Controls.Add(FROMCONTROLLER_GROUPBOX);
       Controls.Add(TARGETCONTROLLER_GROUPBOX);
       Controls.Add(METASCAN_PANEL);
       Controls.Add(MAIN_DLG_EFILING_OUT_FILE_BROWSE_BTN);
@@ -807,7 +807,7 @@ namespace eSConv
       METASCAN_PANEL.ResumeLayout(false);
       METASCAN_PANEL.PerformLayout();
 	  TARGETCONTROLLER_GROUPBOX.ResumeLayout(false);
-      groupBox1.ResumeLayout(false);
+      FROMCONTROLLER_GROUPBOX.ResumeLayout(false);
       this.ResumeLayout(false);
       this.PerformLayout();
     }
@@ -864,10 +864,10 @@ namespace eSConv
     private System.Windows.Forms.Label METASCA_TEMP_LIMIT__STAT_TEXT;
     private System.Windows.Forms.Panel METASCAN_PANEL;
     private System.Windows.Forms.ComboBox TARGETCONTROLLER_COMBO;
-    private System.Windows.Forms.Label TARGETCONTROLLER_LABLE;
+    private System.Windows.Forms.Label TARGETCONTROLLER_LABEL;
     private System.Windows.Forms.GroupBox TARGETCONTROLLER_GROUPBOX;
-    private System.Windows.Forms.GroupBox groupBox1;
-    private System.Windows.Forms.Label label1;
+    private System.Windows.Forms.GroupBox FROMCONTROLLER_GROUPBOX;
+    private System.Windows.Forms.Label FROMCONTROLLER_LABEL;
     private System.Windows.Forms.ComboBox FROMCONTROLLER_COMBO;
 
   }

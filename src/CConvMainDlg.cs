@@ -493,7 +493,7 @@ namespace eSConv
 
                 //Select Target controller
                 String temp24 = GetIniValue(m_strLangIniHeader, "IDS_MAINDLG_LABEL_TARGET", szLangIniFilePath);
-                TARGETCONTROLLER_LABLE.Text = temp24.ToString();
+                TARGETCONTROLLER_LABEL.Text = temp24.ToString();
             }
             else
             {

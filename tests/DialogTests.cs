@@ -16,7 +16,7 @@ public class DialogTests
         {
             Assert.Equal(Message("IDS_TITLE"), dlg.Text);
             Assert.Equal("Address Book", Get<RadioButton>(dlg, "MAIN_DLG_AB_RADIO_BTN").Text);
-            Assert.Equal("Target", Get<Label>(dlg, "TARGETCONTROLLER_LABLE").Text);
+            Assert.Equal("Target", Get<Label>(dlg, "TARGETCONTROLLER_LABEL").Text);
             Assert.Equal("Browse...", Get<Button>(dlg, "MAIN_DLG_EFILING_IN_FILE_BROWSE_BTN").Text);
             ComboBox from = Get<ComboBox>(dlg, "FROMCONTROLLER_COMBO");
             Assert.Equal(7, from.Items.Count);
