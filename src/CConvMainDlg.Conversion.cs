@@ -72,21 +72,21 @@ namespace eSConv
 				}
 				catch (System.IO.PathTooLongException)
 				{
-					process_xmlfile = form_xml.get_p_xmlfie();
+					process_xmlfile = form_xml.get_p_xmlfile();
 					form_xml.fnDeleteOutput();
 					m_enumConvStatus = enConvStatus.ERROR_OUTPUT;
 					return;
 				}
 				catch (System.UnauthorizedAccessException)
 				{
-					process_xmlfile = form_xml.get_p_xmlfie();
+					process_xmlfile = form_xml.get_p_xmlfile();
 					form_xml.fnDeleteOutput();
 					m_enumConvStatus = enConvStatus.ERROR_OUTPUT;
 					return;
 				}
 				catch (Exception)
 				{
-					process_xmlfile = form_xml.get_p_xmlfie();
+					process_xmlfile = form_xml.get_p_xmlfile();
 					form_xml.fnDeleteOutput();
 					m_enumConvStatus = enConvStatus.ERROR_CONV;
 					return;
@@ -647,7 +647,7 @@ namespace eSConv
 			m_fmProgress.fnTick();
 			if (m_fmProgress.Visible == true)
 			{
-				m_fmProgress.fnDispalyGraphicsPercent(m_nPercentComplete);
+				m_fmProgress.fnDisplayGraphicsPercent(m_nPercentComplete);
 			}
 		}
 
@@ -694,7 +694,7 @@ namespace eSConv
 			int totalDocs = System.Convert.ToInt32(pdwTotalDocs);
 			if (m_fmProgress.Visible==true)
 			{
-				m_fmProgress.fnDispalyGraphicsDocs(numDocs, totalDocs);
+				m_fmProgress.fnDisplayGraphicsDocs(numDocs, totalDocs);
 			}
 		}
 

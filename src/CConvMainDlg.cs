@@ -127,14 +127,14 @@ namespace eSConv
         /// </summary>
         public void fnupdateTargetControllerList()
       {
-          string szClassInfo = null;
+          string szExeFolder = null;
           string szIniFilePath = null;
           int nLoopC = 0;
 
-          szClassInfo = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+          szExeFolder = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
           // The language file must sit beside the executable; every label below, including the
           // configuration file name, is read from it.
-          szLangIniFilePath = szClassInfo + "\\DataConvt_Language.ini";
+          szLangIniFilePath = szExeFolder + "\\DataConvt_Language.ini";
 
           CErrorHandler errHandler = new CErrorHandler(ref m_errLogging);
 
@@ -166,13 +166,13 @@ namespace eSConv
 
           // Plain concatenation with no separator, so the IDS_ESCONVINIFILE value must itself
           // begin with a backslash or the path will run into the folder name.
-          szIniFilePath = szClassInfo + m_szStreSConvIniFile;
+          szIniFilePath = szExeFolder + m_szStreSConvIniFile;
 
           string szErrMsg = null;
 
               // A missing configuration file falls to the else branch and exits the process; it is
               // not treated as an empty list.
-              if ((File.Exists(szIniFilePath)) && (Directory.Exists(szClassInfo)))
+              if ((File.Exists(szIniFilePath)) && (Directory.Exists(szExeFolder)))
               {
                   // The FileInfo is only built to check the path; on any path error the method
                   // returns with the combo left as it was, unlike the other failures, which exit.

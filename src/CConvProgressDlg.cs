@@ -109,7 +109,7 @@ namespace eSConv
         /// Text drawn through CreateGraphics is not kept. The Refresh first clears the previous
         /// number, and the next repaint of the bar erases this one.
         /// </summary>
-        public void fnDispalyGraphicsPercent(int nPercent)
+        public void fnDisplayGraphicsPercent(int nPercent)
         {
             this.PROG_DLG_PROGRESS_BAR.Refresh();
             String s;
@@ -126,7 +126,7 @@ namespace eSConv
         /// Draws a done/total counter in the same spot as the percent, for example "3/12"; the two
         /// overwrite each other.
         /// </summary>
-        public void fnDispalyGraphicsDocs(int nNumDocs, int nTotalDocs)
+        public void fnDisplayGraphicsDocs(int nNumDocs, int nTotalDocs)
         {
             String s;
             this.PROG_DLG_PROGRESS_BAR.Refresh();

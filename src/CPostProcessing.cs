@@ -80,7 +80,7 @@ namespace eSConv
                     
                     // Without the ini file the tag names stay unset, and the template conversion
                     // is reported as failed.
-                    if (!LoadStringsFromLangDll())
+                    if (!LoadStringsFromLangIni())
                     {
                         return -121;
                     }
@@ -91,7 +91,7 @@ namespace eSConv
         }
         
         //This function is to get language string for xml tags.
-        private bool LoadStringsFromLangDll()
+        private bool LoadStringsFromLangIni()
         {
 
             //Variable strPath contains the path to the ini file to be used during running the datconvt.exe
@@ -140,7 +140,7 @@ namespace eSConv
             {
                 return false;
             }
-        }//End of LoadStringsFromLangDll
+        }//End of LoadStringsFromLangIni
 
         //This function handles all the file specific errors.
         /*!
@@ -390,7 +390,7 @@ namespace eSConv
 
             if( 1 == xmlTemplateNode.Count )
             {
-                // Variable xmlNmaetagNode containing the nodename in Post Processing xml file
+                // Variable xmlNameTagNode containing the nodename in Post Processing xml file
                 XmlNodeList xmlNameTagNode = dcxmlParserObj.ParseXmlNodeAsXmlElement(xmlNodeToBeValidated, xmltagnameNodeName);
                 String xmlNameTagValue = null;
 
@@ -565,13 +565,13 @@ namespace eSConv
 
             XmlNodeList xmlNameTagNode = dcxmlParserObj.ParseXmlNodeAsXmlElement(xmlInputNode, xmltagnameNodeName);
 
-            int namwTagNodeCount = xmlNameTagNode.Count;
+            int nameTagNodeCount = xmlNameTagNode.Count;
             // Here InnerText is read directly, while GetConditionNodes used GetNodeText; the two
             // might not give the same text.
-            if( (1 == namwTagNodeCount) && ("" != xmlNameTagNode[namwTagNodeCount - 1].InnerText))
+            if( (1 == nameTagNodeCount) && ("" != xmlNameTagNode[nameTagNodeCount - 1].InnerText))
             {
-                String namwTagNodeValue = xmlNameTagNode[namwTagNodeCount - 1].InnerText;
-                XmlNodeList xmlNodeNameInConvertedXml = dcxmlParserObj.ParseXmlDoc(xmlConvertedXml, namwTagNodeValue);
+                String nameTagNodeValue = xmlNameTagNode[nameTagNodeCount - 1].InnerText;
+                XmlNodeList xmlNodeNameInConvertedXml = dcxmlParserObj.ParseXmlDoc(xmlConvertedXml, nameTagNodeValue);
 
                 int xmlNodeNameInConvertedXmlCount = xmlNodeNameInConvertedXml.Count;
 

@@ -30,7 +30,7 @@ namespace eSConv
         private string p_xmlfile;
 
         //get the current file object
-        public string get_p_xmlfie()
+        public string get_p_xmlfile()
         {
             return p_xmlfile;
         }
