@@ -75,14 +75,14 @@ namespace eSConv
                     // -120 as written.
                     if((xmlDocObj == null) || (dcxmlParserObj == null))
                     {
-                        return -120;
+                        return (int)eErrorCodes.TDC_ERROR_AB_CONV_FAIL;
                     }
                     
                     // Without the ini file the tag names stay unset, and the template conversion
                     // is reported as failed.
                     if (!LoadStringsFromLangIni())
                     {
-                        return -121;
+                        return (int)eErrorCodes.TDC_ERROR_TEMPL_CONV_FAIL;
                     }
                 }
             }
@@ -169,39 +169,39 @@ namespace eSConv
                 
                 else
                 {
-                    return -150;
+                    return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
                 }
 
             }
 
             catch (PathTooLongException)
             {
-                return -150;
+                return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
             }
 
             catch(DirectoryNotFoundException)
             {
-                return -150;
+                return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
             }
 
             catch (NotSupportedException)
             {
-                return -150;
+                return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
             }
 
             catch (ArgumentException)
             {
-                return -150;
+                return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
             }
 
             catch (UnauthorizedAccessException)
             {
-                return -150;
+                return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
             }
 
             catch(FileNotFoundException)
             {
-                return -150;
+                return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
             }
             
             return 0;
@@ -225,7 +225,7 @@ namespace eSConv
             // A null controller name stops processing before either document is created.
             if (null == selectedControllerName)
             {
-                return -214;
+                return (int)eErrorCodes.TDC_ERROR_CONTROLLERNAME_BLANK;
             }
 
             // Both documents are recreated on every run so rules and output from an earlier run do
@@ -269,13 +269,13 @@ namespace eSConv
                 // Only a missing or unparsable post-processing file stops here; other load codes
                 // fall through and are caught by the root element check below.
                 iRetValue = xmlDocObj.XmlLoad(m_PostProcessXMLPath, ref xmlPostProcessingXmlObj);
-                if (-114 == iRetValue)
+                if ((int)eErrorCodes.TDC_ERROR_DEFECTIVE_POSTPROCESSING_FILE == iRetValue)
                 {
-                    return -114;
+                    return (int)eErrorCodes.TDC_ERROR_DEFECTIVE_POSTPROCESSING_FILE;
                 }
-                else if (-215 == iRetValue)
+                else if ((int)eErrorCodes.TDC_POSTPROCESSING_FILE_NOT_FOUND == iRetValue)
                 {
-                   return  -215;
+                   return (int)eErrorCodes.TDC_POSTPROCESSING_FILE_NOT_FOUND;
                 }
               
             }
@@ -284,14 +284,14 @@ namespace eSConv
             // only for null.
             if ((null == selectedControllerName) || ("" == selectedControllerName))                 // Check for no Target chosen.
             {
-                return -214;
+                return (int)eErrorCodes.TDC_ERROR_CONTROLLERNAME_BLANK;
             }
             
             XmlNode m_RootPostProcessingXmlNode = xmlPostProcessingXmlObj.DocumentElement; // root element of Post Processing Xml
 
             // Starts as failure so that an empty or unloaded post-processing document returns
             // -114.
-            int iRetValueFromProcessingMethod = -114;
+            int iRetValueFromProcessingMethod = (int)eErrorCodes.TDC_ERROR_DEFECTIVE_POSTPROCESSING_FILE;
 
             // Check if rootelement/Selected Target Element has child contents.
             if (null != m_RootPostProcessingXmlNode)
@@ -325,7 +325,7 @@ namespace eSConv
                         {
                             // The first invalid rule stops processing, but rules before it have
                             // already been saved to the output file.
-                            iRetValueFromProcessingMethod = -114;
+                            iRetValueFromProcessingMethod = (int)eErrorCodes.TDC_ERROR_DEFECTIVE_POSTPROCESSING_FILE;
                             return iRetValueFromProcessingMethod;                               // Return back    
                         }
                         
@@ -486,7 +486,7 @@ namespace eSConv
 
             if(null == xmlInputNode)
             {
-                iRetValue = -114;
+                iRetValue = (int)eErrorCodes.TDC_ERROR_DEFECTIVE_POSTPROCESSING_FILE;
                 return iRetValue;
             }
 
@@ -496,14 +496,14 @@ namespace eSConv
 
             // Only a parse failure (-113) and a missing file (-103) stop here; any other code,
             // such as -150, continues with whatever the document already held.
-            if(-113 == iRetValue)
+            if((int)eErrorCodes.TDC_ERROR_INPUT_FILE_DEFECT == iRetValue)
             {
-                return -113;
+                return (int)eErrorCodes.TDC_ERROR_INPUT_FILE_DEFECT;
             }
             
-            else if(-103 == iRetValue)
+            else if((int)eErrorCodes.TDC_ERROR_INPUT_FILE_NOT_FOUND == iRetValue)
             {
-                return -103;
+                return (int)eErrorCodes.TDC_ERROR_INPUT_FILE_NOT_FOUND;
             }
 
             // Check for the Template value

@@ -94,11 +94,11 @@ namespace eSConv
                     // file gives -113.
                     if ((null != filenamePostProcessingXml) && xmlFilePath.Contains(filenamePostProcessingXml))
                     {
-                        return -114;
+                        return (int)eErrorCodes.TDC_ERROR_DEFECTIVE_POSTPROCESSING_FILE;
                     }
                     else
                     {
-                        return -113;
+                        return (int)eErrorCodes.TDC_ERROR_INPUT_FILE_DEFECT;
                     }
                 }
             }
@@ -115,7 +115,7 @@ namespace eSConv
         {
             if(null == savePath)
             {
-                return -104;
+                return (int)eErrorCodes.TDC_ERROR_INVALID_OUTPUT_FILE_SELECTED;
             }
 
             // Save writes over the whole file; an IO error here throws instead of returning a
@@ -141,27 +141,27 @@ namespace eSConv
                 
                 catch(PathTooLongException)
                 {
-                    return -150;
+                    return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
                 }
 
                 catch (DirectoryNotFoundException)
                 {
-                    return -150;
+                    return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
                 }
 
                 catch (NotSupportedException)
                 {
-                    return -150;
+                    return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
                 }
 
                 catch (ArgumentException)
                 {
-                    return -150;
+                    return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
                 }
 
                 catch (UnauthorizedAccessException)
                 {
-                    return -150;
+                    return (int)eErrorCodes.TDC_ERROR_FILE_PATH;
                 }
                 return 0;
             }
@@ -171,11 +171,11 @@ namespace eSConv
                 // post-processing name gets -215.
                 if ((null != filenamePostProcessingXml) && filePath.Contains(filenamePostProcessingXml))
                 {
-                   return  -215; //POST PROCESSING FILE NOT FOUND
+                   return (int)eErrorCodes.TDC_POSTPROCESSING_FILE_NOT_FOUND;
                 }
                 else
                 {
-                    return -103; //INPUT FILE NOT FOUND
+                    return (int)eErrorCodes.TDC_ERROR_INPUT_FILE_NOT_FOUND;
                 }
             }
         }
