@@ -23,7 +23,7 @@ namespace eSConv
 		{
 			Stopwatch stopwatch = Stopwatch.StartNew();
 			m_enumConvStatus = enConvStatus.START;
-			if ((int)eConvType.TDC_BOX_CONV == (int)m_eConvSel)
+			if (eConvType.TDC_BOX_CONV == m_eConvSel)
 			{
 				string directoryName = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
@@ -57,7 +57,7 @@ namespace eSConv
 					m_enumConvStatus = enConvStatus.ERROR_CONV;
 				}
 			}
-			else if ((int)eConvType.TDC_XMLFORMATFILE_CONV == (int)m_eConvSel)
+			else if (eConvType.TDC_XMLFORMATFILE_CONV == m_eConvSel)
 			{
 				CErrorHandler errHandle = new CErrorHandler(ref m_errLogging);
 				string myXmlFile = m_strInFilePath;
@@ -573,7 +573,7 @@ namespace eSConv
 				byte[] writeBytes = new byte[16];
 				int read = 0;
 				int j=0;
-				fpTempFile.Write(Encoding.ASCII.GetBytes(writeString.ToString()), 0, writeString.Length);
+				fpTempFile.Write(Encoding.ASCII.GetBytes(writeString), 0, writeString.Length);
 				while ((readLen = fs.Read(m_bytes, read, m_length - read)) > 0)
 				{
 					read += readLen;

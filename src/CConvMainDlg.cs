@@ -397,9 +397,7 @@ namespace eSConv
         /// </summary>
         private void fnMainDlgLoad(Object sender, EventArgs e)
         {
-            bool flag = IniReadValue();
-
-            if (true == flag)
+            if (IniReadValue())
             {
                 MAIN_DLG_TEMPL_OUT_FILE_STAT_TEXT.Enabled = false;
                 MAIN_DLG_TEMPL_IN_FILE_STAT_TEXT.Enabled = false;
@@ -410,90 +408,65 @@ namespace eSConv
             // fixed because no labels can be read.
             if (File.Exists(szLangIniFilePath))
             {
-                StringBuilder szBuff = new StringBuilder();
-                szBuff.Capacity = 255;
-                szBuff.Append(GetIniValue(m_strLangIniHeader, "IDS_TITLE", szLangIniFilePath));
-                this.Text = szBuff.ToString();
+                this.Text = GetIniValue(m_strLangIniHeader, "IDS_TITLE", szLangIniFilePath);
 
                 //Address Book
-                String temp = GetIniValue(m_strLangIniHeader, "IDS_ADDRESS_BOOK", szLangIniFilePath);
-                MAIN_DLG_AB_RADIO_BTN.Text = temp.ToString();
-                string temp1 = GetIniValue(m_strLangIniHeader, "IDS_ADDRESS_BOOK", szLangIniFilePath);
-                MAIN_DLG_AB_IN_FILE_STAT_TEXT.Text = temp1.ToString();
-                string temp2 = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FILE", szLangIniFilePath);
-                MAIN_DLG_AB_OUT_FILE_STAT_TEXT.Text = temp2.ToString();
+                MAIN_DLG_AB_RADIO_BTN.Text = GetIniValue(m_strLangIniHeader, "IDS_ADDRESS_BOOK", szLangIniFilePath);
+                MAIN_DLG_AB_IN_FILE_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_ADDRESS_BOOK", szLangIniFilePath);
+                MAIN_DLG_AB_OUT_FILE_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FILE", szLangIniFilePath);
                 //Efiling
-                String temp3 = GetIniValue(m_strLangIniHeader, "IDS_BROWSE_BUTTON", szLangIniFilePath);
+                String szBrowseText = GetIniValue(m_strLangIniHeader, "IDS_BROWSE_BUTTON", szLangIniFilePath);
                 // One browse label is shared by every Browse button across all four conversions.
-                MAIN_DLG_EFILING_OUT_FILE_BROWSE_BTN.Text = temp3.ToString();
-                MAIN_DLG_EFILING_IN_FILE_BROWSE_BTN.Text = temp3.ToString();
-                METASCAN_XML_OUT_FOLDER_BROWSE_BTN.Text = temp3.ToString();
-                METASCAN_TEMP_IN_FILE_BROWSE_BTN.Text = temp3.ToString();
-                METASCAN_XML_IN_FOLDER_BROWSE_BTN.Text = temp3.ToString();
-                MAIN_DLG_AB_IN_FILE_BROWSE_BTN.Text = temp3.ToString();
-                MAIN_DLG_AB_OUT_FILE_BROWSE_BTN.Text = temp3.ToString();
-                MAIN_DLG_TEMPL_IN_FILE_BROWSE_BTN.Text = temp3.ToString();
-                MAIN_DLG_TEMPL_OUT_FILE_BROWSE_BTN.Text = temp3.ToString();
-                METASCAN_TEMP_OUT_FILE_BROWSE_BTN.Text = temp3.ToString();
+                MAIN_DLG_EFILING_OUT_FILE_BROWSE_BTN.Text = szBrowseText;
+                MAIN_DLG_EFILING_IN_FILE_BROWSE_BTN.Text = szBrowseText;
+                METASCAN_XML_OUT_FOLDER_BROWSE_BTN.Text = szBrowseText;
+                METASCAN_TEMP_IN_FILE_BROWSE_BTN.Text = szBrowseText;
+                METASCAN_XML_IN_FOLDER_BROWSE_BTN.Text = szBrowseText;
+                MAIN_DLG_AB_IN_FILE_BROWSE_BTN.Text = szBrowseText;
+                MAIN_DLG_AB_OUT_FILE_BROWSE_BTN.Text = szBrowseText;
+                MAIN_DLG_TEMPL_IN_FILE_BROWSE_BTN.Text = szBrowseText;
+                MAIN_DLG_TEMPL_OUT_FILE_BROWSE_BTN.Text = szBrowseText;
+                METASCAN_TEMP_OUT_FILE_BROWSE_BTN.Text = szBrowseText;
                 
                 //Template Driver
-                String temp4 = GetIniValue(m_strLangIniHeader, "IDS_TEMPLATE", szLangIniFilePath);
-                MAIN_DLG_TEMPLATE_RADIO_BTN.Text = temp4.ToString();
-                string temp6 = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FILE", szLangIniFilePath);
-                MAIN_DLG_TEMPL_OUT_FILE_STAT_TEXT.Text = temp6.ToString();
-                MAIN_DLG_TEMPL_IN_FILE_STAT_TEXT.Text = temp4.ToString();
+                String szTemplateText = GetIniValue(m_strLangIniHeader, "IDS_TEMPLATE", szLangIniFilePath);
+                MAIN_DLG_TEMPLATE_RADIO_BTN.Text = szTemplateText;
+                string szSaveToFileText = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FILE", szLangIniFilePath);
+                MAIN_DLG_TEMPL_OUT_FILE_STAT_TEXT.Text = szSaveToFileText;
+                MAIN_DLG_TEMPL_IN_FILE_STAT_TEXT.Text = szTemplateText;
                 //Fax Business Machine
-                MAIN_DLG_BOX_OUT_FILE_STAT_TEXT.Text = temp6.ToString();
+                MAIN_DLG_BOX_OUT_FILE_STAT_TEXT.Text = szSaveToFileText;
 
 
-                String temp7 = GetIniValue(m_strLangIniHeader, "IDS_FILING_BOX", szLangIniFilePath);
-                MAIN_DLG_EFILING_RADIO_BTN.Text = temp7.ToString();
-                string temp8 = GetIniValue(m_strLangIniHeader, "IDS_BOX_FILE", szLangIniFilePath);
-                MAIN_DLG_BOX_IN_FILE_STAT_TEXT.Text = temp8.ToString();
+                MAIN_DLG_EFILING_RADIO_BTN.Text = GetIniValue(m_strLangIniHeader, "IDS_FILING_BOX", szLangIniFilePath);
+                MAIN_DLG_BOX_IN_FILE_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_BOX_FILE", szLangIniFilePath);
 				
 																		  
                 // METASCAN /////////////////                                                 
-                String temp9 = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FOLDER", szLangIniFilePath);
-                METASCAN_XML_OUT_FOLDER_STAT_TEXT.Text = temp9.ToString();
-                // temp10 is read here but only the later IDS_XML_FORMAT read is applied to a
-                // control.
-                string temp10 = GetIniValue(m_strLangIniHeader, "IDS_XML_FORMAT", szLangIniFilePath);
-                string temp11 = GetIniValue(m_strLangIniHeader, "IDS_OK", szLangIniFilePath);
-                MAIN_DLG_OK_BTN.Text = temp11.ToString();
-                String temp12 = GetIniValue(m_strLangIniHeader, "IDS_EXIT", szLangIniFilePath);
-                MAIN_DLG_EXIT_BTN.Text = temp12.ToString();
+                METASCAN_XML_OUT_FOLDER_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FOLDER", szLangIniFilePath);
+                MAIN_DLG_OK_BTN.Text = GetIniValue(m_strLangIniHeader, "IDS_OK", szLangIniFilePath);
+                MAIN_DLG_EXIT_BTN.Text = GetIniValue(m_strLangIniHeader, "IDS_EXIT", szLangIniFilePath);
                 ////////////////////////////////////////
                 MAIN_DLG_AB_RADIO_BTN.Checked = false;
                 
-                String temp13 = GetIniValue(m_strLangIniHeader, "IDS_METASCAN", szLangIniFilePath);
-                MAIN_DLG_METASCAN_RADIO_BTN.Text = temp13.ToString();
-                String temp14 = GetIniValue(m_strLangIniHeader, "IDS_XML_FORMAT", szLangIniFilePath);
-                METASCAN_XML_RADIO.Text = temp14.ToString();
+                MAIN_DLG_METASCAN_RADIO_BTN.Text = GetIniValue(m_strLangIniHeader, "IDS_METASCAN", szLangIniFilePath);
+                METASCAN_XML_RADIO.Text = GetIniValue(m_strLangIniHeader, "IDS_XML_FORMAT", szLangIniFilePath);
                 
                 //Literal "\n" sequences in the ini text are turned into line breaks
-                String temp15 = GetIniValue(m_strLangIniHeader, "IDS_XMLFILE_FORMAT", szLangIniFilePath);
-                temp15 = temp15.Replace(@"\n", "\n");
-                METASCAN_XML_IN_FOLDER_STAT_TEXT.Text = temp15.ToString();
-                String temp16 = GetIniValue(m_strLangIniHeader, "IDS_TEMPLATE_CHKBOX", szLangIniFilePath);
-                METASCAN_TEMP_RADIO.Text = temp16.ToString();
-                String temp17 = GetIniValue(m_strLangIniHeader, "IDS_FILENAME", szLangIniFilePath);
-                METASCAN_TEMP_IN_FILE_STAT_TEXT.Text = temp17.ToString();
-                String temp18 = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FILE", szLangIniFilePath);
-                METASCAN_TEMP_OUT_FILE_STAT_TEXT.Text = temp18.ToString();
-                String temp19 = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_SAVEOPTIONS", szLangIniFilePath);
-                METASCA_TEMP_LIMIT__STAT_TEXT.Text = temp19.ToString();
-                String temp20 = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_AGENTSTA", szLangIniFilePath);
-                METASCA_TEMP_PANEL_LIMIT1_STAT_TEXT.Text = temp20.ToString();
-                String temp21 = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_AGENT", szLangIniFilePath);
-                METASCA_TEMP_PANEL_LIMIT1_AGENT.Text = temp21.ToString();
-                String temp22 = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_PRIORITYSTA", szLangIniFilePath);
-                METASCA_TEMP_PANEL_LIMIT2_STAT_TEXT.Text = temp22.ToString();
-                String temp23 = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_PRIORITY", szLangIniFilePath);
-                METASCA_TEMP_PANEL_LIMIT2_PRIORITY.Text = temp23.ToString();
+                String szXmlFileFormatText = GetIniValue(m_strLangIniHeader, "IDS_XMLFILE_FORMAT", szLangIniFilePath);
+                szXmlFileFormatText = szXmlFileFormatText.Replace(@"\n", "\n");
+                METASCAN_XML_IN_FOLDER_STAT_TEXT.Text = szXmlFileFormatText;
+                METASCAN_TEMP_RADIO.Text = GetIniValue(m_strLangIniHeader, "IDS_TEMPLATE_CHKBOX", szLangIniFilePath);
+                METASCAN_TEMP_IN_FILE_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_FILENAME", szLangIniFilePath);
+                METASCAN_TEMP_OUT_FILE_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_SAVE_TO_FILE", szLangIniFilePath);
+                METASCA_TEMP_LIMIT__STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_SAVEOPTIONS", szLangIniFilePath);
+                METASCA_TEMP_PANEL_LIMIT1_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_AGENTSTA", szLangIniFilePath);
+                METASCA_TEMP_PANEL_LIMIT1_AGENT.Text = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_AGENT", szLangIniFilePath);
+                METASCA_TEMP_PANEL_LIMIT2_STAT_TEXT.Text = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_PRIORITYSTA", szLangIniFilePath);
+                METASCA_TEMP_PANEL_LIMIT2_PRIORITY.Text = GetIniValue(m_strLangIniHeader, "IDS_METASCAN_PRIORITY", szLangIniFilePath);
 
                 //Select Target controller
-                String temp24 = GetIniValue(m_strLangIniHeader, "IDS_MAINDLG_LABEL_TARGET", szLangIniFilePath);
-                TARGETCONTROLLER_LABEL.Text = temp24.ToString();
+                TARGETCONTROLLER_LABEL.Text = GetIniValue(m_strLangIniHeader, "IDS_MAINDLG_LABEL_TARGET", szLangIniFilePath);
             }
             else
             {

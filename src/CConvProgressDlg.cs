@@ -35,10 +35,10 @@ namespace eSConv
             // The title and status label come from the language file; the designer defaults only
             // show if this handler never runs.
             szReadFromIni = CConvMainDlg.GetIniValue("STRINGS", "IDS_TITLE", szLangIniFilePath);
-            this.Text = szReadFromIni.ToString();
+            this.Text = szReadFromIni;
 
             szReadFromIni = CConvMainDlg.GetIniValue("STRINGS", "IDS_CONVERTING", szLangIniFilePath);
-            this.PROG_DLG_STAT_TEXT.Text = szReadFromIni.ToString();
+            this.PROG_DLG_STAT_TEXT.Text = szReadFromIni;
             // With range 0 to 100 and step 1, each fnTick advances one percent, so 100 ticks fill
             // the bar.
             this.PROG_DLG_PROGRESS_BAR.Maximum = 100;

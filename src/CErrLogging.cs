@@ -40,7 +40,7 @@ namespace eSConv
         {
             // Each entry is prefixed with local short date and long time using the current
             // culture, then " ==> ".
-            m_strLogFormat = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString() + m_ksArrow;
+            m_strLogFormat = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + m_ksArrow;
         }// End of function fnGetTime
 
         // Function to log Messages to eSMartConverter_LOG

@@ -105,22 +105,16 @@ namespace eSConv
             if (File.Exists(szLangIniFilePath))
             {
                 //Get the language string for xml tag Template
-                Object valueObj = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_TEMPLATE", szLangIniFilePath);
-                // If GetIniValue returns null, ToString throws here before the null check below is
-                // reached.
-                xmltagnameTemplate = valueObj.ToString();
+                xmltagnameTemplate = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_TEMPLATE", szLangIniFilePath);
 
                 //Get the language string for xml tag nodename
-                valueObj = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_NODENAME", szLangIniFilePath);
-                xmltagnameNodeName = valueObj.ToString();
+                xmltagnameNodeName = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_NODENAME", szLangIniFilePath);
 
                 //Get the language string for xml tag actualvalue
-                valueObj = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_ACTUALVALUE", szLangIniFilePath);
-                xmltagnameActualValue = valueObj.ToString();
+                xmltagnameActualValue = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_ACTUALVALUE", szLangIniFilePath);
 
                 //Get the language string for xml tag newvalue
-                valueObj = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_NEWVALUE", szLangIniFilePath);
-                xmltagnameNewValue = valueObj.ToString();
+                xmltagnameNewValue = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_XMLTAG_NEWVALUE", szLangIniFilePath);
 
                 // All four tag names are needed to match the rule nodes; any missing one makes the
                 // load report failure.

@@ -41,15 +41,15 @@ namespace eSConv
             {
                 String szReadFromIni;                
                 szReadFromIni = CConvMainDlg.GetIniValue("STRINGS", "IDS_PWD", szLangIniFilePath);
-                this.Text = szReadFromIni.ToString();
+                this.Text = szReadFromIni;
 				// The same IDS_PWD string serves as both the window title and the label.
-				this.TEMP_PASSWORD_STAT_TEXT.Text = szReadFromIni.ToString();
+				this.TEMP_PASSWORD_STAT_TEXT.Text = szReadFromIni;
           
                 szReadFromIni = CConvMainDlg.GetIniValue("STRINGS", "IDS_OK", szLangIniFilePath);
-				this.TEMP_PWDDLG_OKBTN.Text = szReadFromIni.ToString();
+				this.TEMP_PWDDLG_OKBTN.Text = szReadFromIni;
 
                 szReadFromIni = CConvMainDlg.GetIniValue("STRINGS", "IDS_CANCEL", szLangIniFilePath);
-				this.TEMP_PWDDLG_CANCELBTN.Text = szReadFromIni.ToString();
+				this.TEMP_PWDDLG_CANCELBTN.Text = szReadFromIni;
             }
 			// OK starts disabled and is enabled only once the text box holds text, through
 			// TextChanged.
