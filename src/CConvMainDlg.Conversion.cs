@@ -59,10 +59,7 @@ namespace eSConv
 			}
 			else if (eConvType.TDC_XMLFORMATFILE_CONV == m_eConvSel)
 			{
-				CErrorHandler errHandle = new CErrorHandler(ref m_errLogging);
-				string myXmlFile = m_strInFilePath;
-				string outXmlFile = m_strOutFilePath;
-				XMLFormatFileConverter form_xml = new XMLFormatFileConverter(myXmlFile, outXmlFile, ref m_errLogging, ref m_enumConvStatus, m_strXSLFile);
+				XMLFormatFileConverter form_xml = new XMLFormatFileConverter(m_strInFilePath, m_strOutFilePath, ref m_errLogging, ref m_enumConvStatus, m_strXSLFile);
 				try
 				{
                     m_errLogging.fnErrorLog("XML FORMAT FILETransform start");
@@ -528,22 +525,18 @@ namespace eSConv
 			UTF8Encoding utf8Converter = new UTF8Encoding();
 			utf8Converter.GetBytes(passwordString).CopyTo(password, 0);
 			byte[] devValue = new byte[16];
-			IntPtr tempIpP = NativeMethods.MD5_entry(password, passwordString.Length, devValue);
-			string passwordDigest = Marshal.PtrToStringAnsi(tempIpP);
-			string strDigest = BitConverter.ToString(devValue).Replace("-", string.Empty);
+			NativeMethods.MD5_entry(password, passwordString.Length, devValue);
 
 			string strtempFile = m_strInFilePath;
 			fnDecryptEncTempFile(devValue);
 
 			try
 			{
-				XPathDocument docNav = new XPathDocument(m_strInFilePath);
+				new XPathDocument(m_strInFilePath);
 			}
 			catch (XmlException)
 			{
-				tempIpP = NativeMethods.MD5_entry(password, 256, devValue);
-				passwordDigest = Marshal.PtrToStringAnsi(tempIpP);
-				strDigest = BitConverter.ToString(devValue).Replace("-", string.Empty);
+				NativeMethods.MD5_entry(password, 256, devValue);
 				m_strInFilePath = strtempFile;
 				fnDecryptEncTempFile(devValue);
 			}			
@@ -749,7 +742,7 @@ namespace eSConv
 			CErrorHandler errHandle = new CErrorHandler(ref m_errLogging);
 			try
 			{
-				Uri tempUri = new Uri(filepath);
+				new Uri(filepath);
 			}
 			catch (Exception)
 			{
@@ -804,12 +797,7 @@ namespace eSConv
 				fnDisplayMessageBox(buf);
 				return false;
 			}
-			bool retVal = fnCheckFolderAttr(filepath);
-			if (retVal == false)
-			{
-				return false;
-			}
-			return true;
+			return fnCheckFolderAttr(filepath);
 		}
     }
 }

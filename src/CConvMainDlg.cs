@@ -178,7 +178,7 @@ namespace eSConv
                   // returns with the combo left as it was, unlike the other failures, which exit.
                   try
                   {
-                      FileInfo inFileInfo = new FileInfo(szIniFilePath);
+                      new FileInfo(szIniFilePath);
                   }
 
                   catch (PathTooLongException)

@@ -158,7 +158,7 @@ namespace eSConv
                 {
                    // Building the FileInfo is done only for the exceptions it raises on a bad
                    // path; the object itself is not used.
-                   FileInfo file = new FileInfo(szFilePath);
+                   new FileInfo(szFilePath);
                 }
                 
                 else

@@ -128,15 +128,12 @@ namespace eSConv
         // Handling file based errors
         public int FileErrorHandling(String filePath)
         {
-            // New object created of class CErrorHandler
-            CErrorHandler clErrorHandlerObj = new CErrorHandler(ref errLogging);
-
             //Function File.Exists checks if the file given as parameter exists or not, if not returns false
             if (File.Exists(filePath))
             {
                 try
                 {
-                    FileInfo file = new FileInfo(filePath);
+                    new FileInfo(filePath);
                 }
                 
                 catch(PathTooLongException)
