@@ -289,10 +289,7 @@ namespace eSConv
 
 		private void fnMainEfilingOutFileBrowseClick(object sender, EventArgs e)
 		{
-			StringBuilder strExt = new StringBuilder();
-			strExt.Capacity = 255;
-			strExt.Append(GetIniValue(m_strLangIniHeader, "IDS_BOX_OUTPUT_FILENAME", szLangIniFilePath));
-			fnFileSaveSelection(MAIN_DLG_EFILING_OUT_FILE_EDITBOX, true, strExt.ToString(), true, false);
+			fnFileSaveSelection(MAIN_DLG_EFILING_OUT_FILE_EDITBOX, true, GetIniValue(m_strLangIniHeader, "IDS_BOX_OUTPUT_FILENAME", szLangIniFilePath), true, false);
 		}
 
 		private void fnMainEfilingInFileEditTextChanged(object sender, EventArgs e)
@@ -359,10 +356,7 @@ namespace eSConv
 
 		private void fnMetaScanSaveFolderBrowseClick(object sender, EventArgs e)
 		{
-			StringBuilder strExt = new StringBuilder();
-			strExt.Capacity = 255;
-			strExt.Append(GetIniValue(m_strLangIniHeader, "IDS_DEFAULT_FILENAME", szLangIniFilePath));
-			fnFileSelection(METASCAN_XML_OUT_FOLDER_EDITBOX, true, strExt.ToString(), false, false);
+			fnFileSelection(METASCAN_XML_OUT_FOLDER_EDITBOX, true, GetIniValue(m_strLangIniHeader, "IDS_DEFAULT_FILENAME", szLangIniFilePath), false, false);
 		}
 
 		private void fnMetaScanTempCheckBoxClick(object sender, EventArgs e)
@@ -443,10 +437,7 @@ namespace eSConv
 
 		private void METASCAN_TEMP_OUT_FILE_BROWSE_BTN_Click(object sender, EventArgs e)
 		{
-			StringBuilder strExt = new StringBuilder();
-			strExt.Capacity = 255;
-			strExt.Append(GetIniValue(m_strLangIniHeader, "IDS_METASCAN_OUTPUT_FILENAME", szLangIniFilePath));
-			fnFileSaveSelection(METASCAN_TEMP_OUT_FILE_EDITBOX, true, strExt.ToString(), false, false);
+			fnFileSaveSelection(METASCAN_TEMP_OUT_FILE_EDITBOX, true, GetIniValue(m_strLangIniHeader, "IDS_METASCAN_OUTPUT_FILENAME", szLangIniFilePath), false, false);
 		}
 
 

@@ -138,31 +138,16 @@ namespace eSConv
 
           CErrorHandler errHandler = new CErrorHandler(ref m_errLogging);
 
-          StringBuilder szTemp = new StringBuilder(255);
-          StringBuilder szConfigurationTemp = new StringBuilder(255);
-          StringBuilder szControllerTemp = new StringBuilder(255);
-          StringBuilder szSeriesTemp = new StringBuilder(255);
-          StringBuilder szControllerSeriesTemp = new StringBuilder(255);
-          StringBuilder szDefaultControllerTemp = new StringBuilder(255);
-          StringBuilder szKeyTemp = new StringBuilder(255);
           StringBuilder szErrorMsg = new StringBuilder(255);
 
-          szTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_ESCONVINIFILE", szLangIniFilePath));
-          szConfigurationTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_CONFIGURATION", szLangIniFilePath));
-          szControllerTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_CONTROLLER_TYPE", szLangIniFilePath));
-          szSeriesTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_SERIES", szLangIniFilePath));
-          szControllerSeriesTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_CONTROLLER_SERIES", szLangIniFilePath));
-          szDefaultControllerTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_DEFAULT_CONTROLLER", szLangIniFilePath));
-          szKeyTemp.Append(CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_KEY", szLangIniFilePath));
+          m_szStreSConvIniFile = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_ESCONVINIFILE", szLangIniFilePath);
 
-          m_szStreSConvIniFile = szTemp.ToString();
-
-          m_szStrConfiguration = szConfigurationTemp.ToString();
-          m_szStrControllerType = szControllerTemp.ToString();
-          m_szStrSeries = szSeriesTemp.ToString();
-          m_szStrControllerSeries = szControllerSeriesTemp.ToString();
-          m_szStrDefaultController = szDefaultControllerTemp.ToString();
-          m_szStrKey = szKeyTemp.ToString();
+          m_szStrConfiguration = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_CONFIGURATION", szLangIniFilePath);
+          m_szStrControllerType = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_CONTROLLER_TYPE", szLangIniFilePath);
+          m_szStrSeries = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_SERIES", szLangIniFilePath);
+          m_szStrControllerSeries = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_CONTROLLER_SERIES", szLangIniFilePath);
+          m_szStrDefaultController = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_DEFAULT_CONTROLLER", szLangIniFilePath);
+          m_szStrKey = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_KEY", szLangIniFilePath);
 
           // Plain concatenation with no separator, so the IDS_ESCONVINIFILE value must itself
           // begin with a backslash or the path will run into the folder name.
@@ -530,13 +515,9 @@ namespace eSConv
 
         private void fnMainTemplOutFileBrowseClick(Object sender, EventArgs e)
         {
-            StringBuilder szBuffFileName = new StringBuilder();
-            szBuffFileName.Capacity = 255;
-            szBuffFileName.Append(GetIniValue(m_strLangIniHeader, "IDS_TEMPLATE_OUTPUT_FILENAME", szLangIniFilePath));
-
             fnFileSaveSelection(MAIN_DLG_TEMPL_OUT_FILE_EDITBOX,
                 true,
-                szBuffFileName.ToString(),
+                GetIniValue(m_strLangIniHeader, "IDS_TEMPLATE_OUTPUT_FILENAME", szLangIniFilePath),
                 false,
                 false);
         }
