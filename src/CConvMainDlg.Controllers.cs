@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Text;
-using System.IO.Ports;
 using static eSConv.NativeMethods;
 
 namespace eSConv

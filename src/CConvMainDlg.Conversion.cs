@@ -5,7 +5,6 @@ namespace eSConv
     using System.Xml;
     using System.Security;
     using System.Xml.Xsl;
-    using System.Runtime.InteropServices;
     using System.Text;
     using System.Security.Permissions;
     using System.Diagnostics;
@@ -138,13 +137,13 @@ namespace eSConv
 
 		private int fnCsvTransform(bool with_fax_kit)
 		{
-			CJ_xmltocsv obj = new CJ_xmltocsv(m_strInFilePath, m_strOutFilePath);
+			CJ_xmltocsv csvWriter = new CJ_xmltocsv(m_strInFilePath, m_strOutFilePath);
 
-			int ret = obj.read_xml(with_fax_kit);
+			int ret = csvWriter.read_xml(with_fax_kit);
 			if (ret == 0)
 			{
-				obj.write_to_csv();
-				if (obj.getExcludedItem() > 0)
+				csvWriter.write_to_csv();
+				if (csvWriter.getExcludedItem() > 0)
 				{
 					m_DisplayDiscardedMessage = true;
 				}
@@ -154,7 +153,7 @@ namespace eSConv
 
 		private void fnXslTransform()
 		{
-            XslCompiledTransform x = new XslCompiledTransform();
+            XslCompiledTransform xslt = new XslCompiledTransform();
             string strMetaScanTempXslFile = "MetaScanTemplate.xsl";
             if (m_strXSLFile == strMetaScanTempXslFile)
 			{
@@ -163,7 +162,7 @@ namespace eSConv
                     m_errLogging.fnErrorLog("Load XSL file");
                     XsltSettings xslts = new XsltSettings();
                     xslts.EnableScript = true;
-                    x.Load(m_strXSLFile, xslts, new XmlUrlResolver());
+                    xslt.Load(m_strXSLFile, xslts, new XmlUrlResolver());
                 }
                 catch (XsltException)
 			    {
@@ -179,7 +178,7 @@ namespace eSConv
                     m_errLogging.fnErrorLog("Load XSL file");
                     XsltSettings xslts = new XsltSettings();
                     xslts.EnableScript = true;
-                    x.Load(m_strXSLFile, xslts, new XmlUrlResolver());
+                    xslt.Load(m_strXSLFile, xslts, new XmlUrlResolver());
                 }
                 catch (XsltException)
 			    {
@@ -193,7 +192,7 @@ namespace eSConv
                 if (m_eConvSel != eConvType.TDC_MEATSCANTEMP_CONV)
                 {
                     m_errLogging.fnErrorLog("Transform start");
-                    x.Transform(m_strInFilePath, m_strOutFilePath);
+                    xslt.Transform(m_strInFilePath, m_strOutFilePath);
                     m_errLogging.fnErrorLog("Transform complete");
                     m_enumConvStatus = enConvStatus.SUCCESS;
                 }
@@ -206,7 +205,7 @@ namespace eSConv
                     XmlWriter writer = XmlWriter.Create(m_strOutFilePath);
                     try
                     {
-                        x.Transform(m_strInFilePath, xslarg, writer);
+                        xslt.Transform(m_strInFilePath, xslarg, writer);
                     }
                     catch (InvalidOperationException)
                     {
@@ -223,15 +222,15 @@ namespace eSConv
                     try
                     {
                         m_errLogging.fnErrorLog("Output log start");
-                        XslCompiledTransform t = new XslCompiledTransform();
+                        XslCompiledTransform logXslt = new XslCompiledTransform();
                         m_errLogging.fnErrorLog("Load XSL file");
                         XsltSettings xslts = new XsltSettings();
                         xslts.EnableScript = true;
-                        t.Load(m_strXSLFile2, xslts, new XmlUrlResolver());
+                        logXslt.Load(m_strXSLFile2, xslts, new XmlUrlResolver());
                         String filePath = m_strOutFilePath + ".log";
                         using (StreamWriter w = new StreamWriter(filePath))
                         {
-                            t.Transform(m_strInFilePath, xslarg, w);
+                            logXslt.Transform(m_strInFilePath, xslarg, w);
                         }
                         m_errLogging.fnErrorLog("Output log complete");
                         m_enumConvStatus = enConvStatus.SUCCESS;
@@ -550,15 +549,15 @@ namespace eSConv
 			FileStream fs = new FileStream(m_strInFilePath, FileMode.Open, FileAccess.Read);
 			try
 			{
-				int m_length = (int)fs.Length;
-				Byte[] m_bytes = new Byte[m_length];
+				int length = (int)fs.Length;
+				Byte[] bytes = new Byte[length];
 				int[] output = new int[16];
 				int readLen = 1;
 				byte[] writeBytes = new byte[16];
 				int read = 0;
 				int j=0;
 				fpTempFile.Write(Encoding.ASCII.GetBytes(writeString), 0, writeString.Length);
-				while ((readLen = fs.Read(m_bytes, read, m_length - read)) > 0)
+				while ((readLen = fs.Read(bytes, read, length - read)) > 0)
 				{
 					read += readLen;
 					do
@@ -570,7 +569,7 @@ namespace eSConv
 							{
 								break;
 							}
-							output[j] = (int)m_bytes[index + j] ^ sbpassword[j];
+							output[j] = bytes[index + j] ^ sbpassword[j];
 							writeBytes = BitConverter.GetBytes(output[j]);
 							decByte[j] = writeBytes[0];
 						}

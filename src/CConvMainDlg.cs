@@ -315,18 +315,12 @@ namespace eSConv
         // IniReadValue must return true when OFF is returned in temp.ini. This function takes the TEMP path and retrieves the visibility of the Template dialog.
         public bool IniReadValue()
         {
-            string temp;
-            string temp2;
             // If TEMP is unset the path becomes just "\temp.ini" at the root of the current drive.
-            temp2 = System.Environment.GetEnvironmentVariable("TEMP");
-            string TemppathPath = temp2 + "\\temp.ini";
+            string szTempIniPath = System.Environment.GetEnvironmentVariable("TEMP") + "\\temp.ini";
 
-            string s1 = m_ksTempl;
-            string s2 = "Enable";
-
-            if (File.Exists(TemppathPath))
+            if (File.Exists(szTempIniPath))
             {
-                temp = GetIniValue(s1, s2, TemppathPath);
+                string temp = GetIniValue(m_ksTempl, "Enable", szTempIniPath);
 
                 // Only the two cases defined by OFF and off are matched; other spellings leave the
                 // template controls enabled.

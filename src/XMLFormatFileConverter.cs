@@ -263,7 +263,6 @@ namespace eSConv
                 m_errLogging.fnErrorLog("Transform start");
                 // The writer is closed on every path, so a failed transform leaves no file locked.
                 XmlWriter xmlWtr = XmlWriter.Create(dest);
-                // Adding try catch for Coverity STATIC Fix (Bug 51807)
                 try
                 {
                     xslt.Transform(XmlReader.Create(new StringReader(src)), xmlWtr);
