@@ -175,13 +175,10 @@ namespace eSConv
             m_szInComboBoxSelection = FROMCONTROLLER_COMBO.Text;
 
             //******************Retrive Object name from language inifile for all controls : STRINGS***
-            StringBuilder Str = new StringBuilder(255);
             // Language string "119" is the combo entry that stands for no model chosen. The
             // selection is compared with it as text, so the entry in the language file must match
             // the combo item exactly.
-            Str.Append(GetIniValue(m_strLangIniHeader, "119", szLangIniFilePath));
-
-            strGetInitialModelName = Str.ToString();
+            strGetInitialModelName = GetIniValue(m_strLangIniHeader, "119", szLangIniFilePath);
 
             // When the no-model entry is selected, the target combo is disabled. Its list is still
             // refreshed further down through the DEFAULT branch, because this entry is excluded

@@ -138,7 +138,7 @@ namespace eSConv
 
           CErrorHandler errHandler = new CErrorHandler(ref m_errLogging);
 
-          StringBuilder szErrorMsg = new StringBuilder(255);
+          StringBuilder szErrorMsg = new StringBuilder(eLangIDCodes.MAX_LEN);
 
           m_szStreSConvIniFile = CConvMainDlg.GetIniValue(m_strLangIniHeader, "IDS_ESCONVINIFILE", szLangIniFilePath);
 
@@ -208,7 +208,7 @@ namespace eSConv
                   {
                       for (nLoopC = 0; nLoopC < m_nMaxControllerTypeTarget; nLoopC++)
                       {
-                          StringBuilder szBuffTemp = new StringBuilder(255);
+                          StringBuilder szBuffTemp = new StringBuilder(eLangIDCodes.MAX_LEN);
                           // Series keys start at 1: with a base key "Series" and a count of 3, the
                           // keys read are Series1, Series2, Series3.
                           int nSeriesNumber = nLoopC + 1;
@@ -271,7 +271,7 @@ namespace eSConv
                   Environment.Exit(0);
               }
 
-              StringBuilder szReturnTemp = new StringBuilder(255);
+              StringBuilder szReturnTemp = new StringBuilder(eLangIDCodes.MAX_LEN);
               // The default device is stored the same way as the series entries: a number in the
               // configuration file mapped to display text in the language file.
               int nResultDefault = GetPrivateProfileInt(m_szStrDefaultController, m_szStrKey, 0, szIniFilePath);
@@ -470,7 +470,7 @@ namespace eSConv
         private void fnMainABOutFileBrowseClick(Object sender, EventArgs e)
         {
             StringBuilder szBuffFileName = new StringBuilder();
-            szBuffFileName.Capacity = 255;
+            szBuffFileName.Capacity = eLangIDCodes.MAX_LEN;
 
             // Only when isPhoenixDragon returns a positive value does the suggested address-book
             // name get a yyMMdd date and the CSV extension; for example, prefix "AddrBook_" on the

@@ -13,15 +13,11 @@ namespace eSConv
         public CErrLogging(String strPath)
         {
             // Log File name is eSMartConverter_LOG appended by current date time
-            StringBuilder szTitle = new StringBuilder();
-            szTitle.Capacity = 255;
-
             String strPathexe = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             szLangIniFilePath = strPathexe + "\\DataConvt_Language.ini";
 
-            szTitle.Append(CConvMainDlg.GetIniValue("STRINGS", "IDS_LOG_PATH", szLangIniFilePath));
             strPath += "\\";
-            strPath += szTitle.ToString();
+            strPath += CConvMainDlg.GetIniValue("STRINGS", "IDS_LOG_PATH", szLangIniFilePath);
             // One log file per instance, named by prefix and creation second, for example
             // prefix20240131-142005.log; instances made in the same second share a file.
             strPath += DateTime.Now.ToString("yyyyMMdd-HHmmss");

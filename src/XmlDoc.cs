@@ -34,12 +34,9 @@ namespace eSConv
             // file in XmlLoad and FileErrorHandling.
             if (File.Exists(szLangIniFilePath))
             {
-                StringBuilder szTitle = new StringBuilder();
-                szTitle.Capacity = 255;
                 // This name decides in XmlLoad and FileErrorHandling whether a path is the
                 // post-processing file, which changes whitespace handling and error codes.
-                szTitle.Append(CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_FILE", szLangIniFilePath));
-                filenamePostProcessingXml = szTitle.ToString();
+                filenamePostProcessingXml = CConvMainDlg.GetIniValue("STRINGS", "IDS_POSTPROCESSING_FILE", szLangIniFilePath);
             }
         }
 
